@@ -1,0 +1,10 @@
+namespace Hrm.Shared.App.Enums;
+
+/// <summary>
+/// Supported file formats for import and export.
+/// </summary>
+public enum ImportExportFileType
+{
+    Excel,
+    CSV
+}

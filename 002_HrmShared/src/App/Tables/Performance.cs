@@ -1,0 +1,9 @@
+namespace Hrm.Shared.App.Tables;
+
+public class Performance
+{
+    /// <summary>
+    /// Keeps the serialized JSON object from being empty.
+    /// </summary>
+    public bool EmptyJSONnotAllowedSoAddSomething { get; set; }
+}
