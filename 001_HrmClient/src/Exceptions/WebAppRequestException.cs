@@ -8,6 +8,13 @@ namespace Hrm.Client.Exceptions;
 /// </summary>
 public class WebAppRequestException : Exception
 {
+    public WebAppRequestException(HttpStatusCode statusCode, string requestMessage)
+        : base($"The request failed with {(int)statusCode} {statusCode}: {requestMessage}")
+    {
+        StatusCode     = statusCode;
+        RequestMessage = requestMessage;
+    }
+
     public string      RequestMessage { get; private set; }
     public HttpStatusCode StatusCode     { get; private set; }
 }

@@ -75,7 +75,7 @@ public static class AttributeExtensions
         return attr as RangeAttribute;
     }
 
-    public static string? GetDisplayFormat(Type type, string field)
+    public static string? GetDisplayFormat(this Type type, string field)
     {
         var propertyInfo = type.GetProperties().FirstOrDefault(x => x.Name == field);
 
@@ -139,7 +139,7 @@ public static class AttributeExtensions
         // if we are creating stuff, we want to allow the field to be editable
         // else, we need to get the property flag that says if the remaining
         // actions can edit this property ("AllowEdit" flag)
-        if (currentAction == PageAction.Create)
+        if (currentAction == PageAction.Add)
             return false;
         else
             return !GetPropertyAttributeValue(propertyExpression, (EditableAttribute attr) => attr.AllowEdit);
@@ -158,7 +158,7 @@ public static class AttributeExtensions
             // and the given property is part of the number sequenced property
 
             // then, we have to disable that property (i.e. make it readonly)
-            return currentAction == PageAction.Create && numberSequenceProperties.Contains(fieldName);
+            return currentAction == PageAction.Add && numberSequenceProperties.Contains(fieldName);
         }
 
         return false;
@@ -220,7 +220,7 @@ public static class AttributeExtensions
     /// </summary>
     /// <param name="enumValue"></param>
     /// <returns></returns>
-    public static string GetEnumLabelKey(object enumValue)
+    public static string GetEnumLabelKey(this object enumValue)
     {
         ArgumentNullException.ThrowIfNull(enumValue);
 

@@ -126,7 +126,7 @@ public partial class ClientServices : IDisposable
     /// <summary>
     /// Throws if a reload has left ApplicationModel null.
     /// </summary>
-    public Variant GetDefaultFormVariant() => ApplicationModel.DefaultFormView;
+    public Variant GetDefaultFormVariant() => (Variant)ApplicationModel.DefaultFormView;
 
     /// <summary>
     /// Get a Label from the Label Dictionary, where T is the property class. Use this when the property name is known.

@@ -13,5 +13,6 @@ public enum WorkflowFallBack
     PreviousAssignee,
     [EnumLabel("DirectManagerLevelOne")]
     DirectManager,
-    AssignToPosition
+    AssignToPosition,
+    Top
 }

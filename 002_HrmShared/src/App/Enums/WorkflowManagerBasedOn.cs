@@ -6,5 +6,6 @@ public enum WorkflowManagerBasedOn
     /// Whose manager is looked up: the worker's or the requester's.
     /// </summary>
     Worker,
-    Requester
+    Requester,
+    Hierarchy
 }

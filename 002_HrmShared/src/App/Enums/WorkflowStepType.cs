@@ -46,5 +46,9 @@ public enum WorkflowStepType
     /// <summary>
     /// Internal issue where the worklow has failed and cannot proceed further. Requires support intervention.
     /// </summary>
-    Failed
+    Failed,
+    Approval,
+    Branching,
+    Acknowledgement,
+    Consumption
 }

@@ -103,7 +103,7 @@ namespace Hrm.Shared.App.Extensions
       return CachedLicenseMap;
     }
 
-    public static Type GetPrivilegeType(PrivilegeType privilegeType)
+    public static Type GetPrivilegeType(this PrivilegeType privilegeType)
     {
       if (!PrivilegeMap.TryGetValue(privilegeType, out Type type))
       {
@@ -116,12 +116,12 @@ namespace Hrm.Shared.App.Extensions
     /// <summary>
     /// Reverse lookup by linear scan. Throws InvalidOperationException when the type is not mapped.
     /// </summary>
-    public static PrivilegeType GetPrivilegeType(Type privilegeObjectType)
+    public static PrivilegeType GetPrivilegeType(this Type privilegeObjectType)
     {
       return PrivilegeMap.First(x => x.Value == privilegeObjectType).Key;
     }
 
-    public static object NewPrivilegeObject(PrivilegeType privilegeType)
+    public static object NewPrivilegeObject(this PrivilegeType privilegeType)
     {
       if (!PrivilegeMap.TryGetValue(privilegeType, out Type privilegeObjectType))
       {
@@ -185,7 +185,7 @@ namespace Hrm.Shared.App.Extensions
 
       // Menu rights are found by matching the key to a public static field name on MenuName. An
       // unmatched key is treated as EnterpriseUser.
-      foreach (var prop in props.Where(x => x.Name == nameof(PrivilegeUserMaster.MenuItems) && x.PropertyType == typeof(Dictionary<string, PrivilegeValue>)))
+      foreach (var prop in props.Where(x => x.Name == nameof(PrivilegeBase.MenuItems) && x.PropertyType == typeof(Dictionary<string, PrivilegeValue>)))
       {
         foreach (KeyValuePair<string, PrivilegeValue> menuItem in ((Dictionary<string, PrivilegeValue>)prop.GetValue(privilegeObject) ?? []).Where(x => x.Value != PrivilegeValue.NotSet && x.Value != PrivilegeValue.Deny))
         {

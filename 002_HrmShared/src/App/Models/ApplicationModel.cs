@@ -1,6 +1,6 @@
 using Hrm.Shared.App.Attributes;
 using Hrm.Shared.App.Enums;
-using static Hrm.Shared.App.Constants.EnvironmentSettings;
+using static Hrm.Shared.App.Models.EnvironmentSettings;
 
 namespace Hrm.Shared.App.Models;
 

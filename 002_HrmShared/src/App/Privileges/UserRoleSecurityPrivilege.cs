@@ -1,5 +1,5 @@
 using Hrm.Shared.App.Attributes;
-using Hrm.Shared.App.Data.Models;
+using Hrm.Shared.App.Tables;
 using Hrm.Shared.App.Enums;
 using Hrm.Shared.App.Extensions;
 

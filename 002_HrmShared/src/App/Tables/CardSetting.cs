@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Text.Json.Serialization;
-using Hrm.Shared.App;
 using Hrm.Shared.App.Attributes;
 using Hrm.Shared.App.Enums;
 
@@ -443,7 +442,7 @@ public class CardWorker
 
     public class DataObject
     {
-        public Organization.Views.WorkerView? WorkerData { get; set; }
+        public Hrm.Shared.Organization.Views.WorkerView? WorkerData { get; set; }
     }
 
     /// <summary>
@@ -477,7 +476,7 @@ public class CardDepartment
     public virtual DataObject? Data { get; set; }
     public virtual DataObject? PreviewData => new()
     {
-        DepartmentCardView = new List<Organization.Views.DepartmentCardView> {
+        DepartmentCardView = new List<Hrm.Shared.Organization.Views.DepartmentCardView> {
             new()
             {
                 // New ids on every read, so preview items never keep the same identity between
@@ -499,7 +498,7 @@ public class CardDepartment
         }
     };
 
-    public class DataObject { public List<Organization.Views.DepartmentCardView>? DepartmentCardView { get; set; } }
+    public class DataObject { public List<Hrm.Shared.Organization.Views.DepartmentCardView>? DepartmentCardView { get; set; } }
 }
 public class CardOpenPositionPerDepartment
 {

@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using Microsoft.EntityFrameworkCore;
-using Hrm.Shared.ApplicationAssemblies;
 using Hrm.Shared.App.Attributes;
 using Hrm.Shared.App.Enums;
 

@@ -1,9 +1,7 @@
 using System.ComponentModel.DataAnnotations;
 using Microsoft.EntityFrameworkCore;
-using Hrm.Shared.ApplicationAssemblies;
 using Hrm.Shared.App.Attributes;
 using Hrm.Shared.App.Enums;
-using Hrm.Shared.Models.App.Tables;
 using Hrm.Shared.Interfaces;
 
 namespace Hrm.Shared.App.Tables;

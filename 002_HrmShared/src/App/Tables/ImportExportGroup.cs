@@ -1,6 +1,4 @@
 using Hrm.Shared.App.Attributes;
-using Hrm.Shared.Auth.Tables;
-using Hrm.Shared.History.Tables;
 using System.ComponentModel.DataAnnotations;
 using Microsoft.EntityFrameworkCore;
 

@@ -21,7 +21,7 @@ namespace Hrm.Shared.App.Tables
 
         [Required]
         [MaxLength(20)]
-        [Label(nameof(Enums.NameSequence))]
+        [Label("NameSequence")]
         public string NameSequenceId { get; set; }
 
         [MaxLength(255)]
@@ -40,15 +40,15 @@ namespace Hrm.Shared.App.Tables
         /// Kept untrimmed so a separator made of spaces is not lost.
         /// </summary>
         [MaxLength(5), TrimIgnore]
-        [Label(nameof(Separator))]
+        [Label("Separator")]
         public string? Separator1 { get; set; }
 
         [MaxLength(5), TrimIgnore]
-        [Label(nameof(Separator))]
+        [Label("Separator")]
         public string? Separator2 { get; set; }
 
         [MaxLength(5), TrimIgnore]
-        [Label(nameof(Separator))]
+        [Label("Separator")]
         public string? Separator3 { get; set; }
     }
 }

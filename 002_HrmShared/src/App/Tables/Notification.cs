@@ -38,6 +38,18 @@ namespace Hrm.Shared.App.Tables
 
     public class NotificationData
     {
+        public NotificationData()
+        {
+        }
+
+        public NotificationData(string? message, string? url, Guid? refId, string? refEntity)
+        {
+            Message = message;
+            Url = url;
+            RefId = refId;
+            RefEntity = refEntity;
+        }
+
         public string? Url { get; set; }
 
         public string? Message { get; set; }

@@ -8,7 +8,7 @@ namespace Hrm.Shared.App.Tables;
 /// <summary>
 /// The unique (RoleId, PrivilegeId) index lets each privilege link to a role only once.
 /// </summary>
-[ODataTable(SecurityManager.PrivilegeJoinTable, General.Claims.ProtectedResource.AppApi)]
+[ODataTable("PrivilegeJoinTable", "AppApi")]
 [Index(nameof(RoleId), nameof(PrivilegeId), IsUnique = true)]
 public record RolePrivilege : BaseTable
 {

@@ -8,7 +8,7 @@ namespace Hrm.Shared.App.Tables;
 /// <summary>
 /// The unique TableName index allows one configuration per table.
 /// </summary>
-[ODataTable(SecurityManager.TableLogConfigurations, General.Claims.ProtectedResource.AppApi, HideInUi = true)]
+[ODataTable("TableLogConfigurations", "AppApi", HideInUi = true)]
 [Index(nameof(TableName), IsUnique = true)]
 public record TableLogConfig : BaseTable
 {

@@ -11,7 +11,7 @@ namespace Hrm.Shared.App.Tables;
 /// <summary>
 /// The unique UserName index rejects a second account with the same user name when saved.
 /// </summary>
-[ODataTable(SecurityManager.User)]
+[ODataTable("User")]
 [Index(nameof(UserName), IsUnique = true)]
 public record User : BaseTable
 {

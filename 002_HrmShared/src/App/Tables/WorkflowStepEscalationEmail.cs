@@ -21,18 +21,18 @@ public record WorkflowStepEscalationEmail: IWorkflowEmailSetting
     [MaxLength(30)]
     public string EmailTemplateName { get; set; }
     public WorkflowRecipientType RecipientType { get; set; }
-    [Label(nameof(HierarchyEnum.Hierarchy))]
+    [Label("Hierarchy")]
     public Guid? HierarchyId { get; set; }
-    [Label(nameof(HierarchyEnum.Worker))]
+    [Label("Worker")]
     public Guid? WorkerId { get; set; }
-    [Label(nameof(HierarchyEnum.Position))]
+    [Label("Position")]
     public Guid? PositionId { get; set; }
-    [Label(nameof(HierarchyEnum.PositionGroup))]
+    [Label("PositionGroup")]
     public Guid? PositionGroupId { get; set; }
     public WorkflowManagerLevel ManagerLevel { get; set; }
     public WorkflowManagerBasedOn ManagerBasedOn { get; set; }
     public WorkflowStepActionFallBack FallBack { get; set; }
-    [Label(nameof(HierarchyEnum.FallBackPosition))]
+    [Label("FallBackPosition")]
     public Guid? FallBackPositionId { get; set; }
     [MaxLength(255)]
     public string? RecipientEmail { get; set; }

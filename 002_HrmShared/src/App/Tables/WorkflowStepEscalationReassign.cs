@@ -12,15 +12,15 @@ namespace Hrm.Shared.App.Tables;
 [Owned]
 public record WorkflowStepEscalationReassign
 {
-    [Label(nameof(HierarchyEnum.Hierarchy))]
+    [Label("Hierarchy")]
     public Guid? HierarchyId { get; set; }
     public WorkflowAssigneeType AssigneeType { get; set; }
     public WorkflowManagerBasedOn ManagerBasedOn { get; set; }
-    [Label(nameof(HierarchyEnum.Worker))]
+    [Label("Worker")]
     public Guid? AssignToWorkerId { get; set; }
-    [Label(nameof(HierarchyEnum.Position))]
+    [Label("Position")]
     public Guid? AssignToPositionId { get; set; }
-    [Label(nameof(HierarchyEnum.PositionGroup))]
+    [Label("PositionGroup")]
     public Guid? AssignToPositionGroupId { get; set; }
     public WorkflowApprovalType ApprovalType { get; set; }
 }

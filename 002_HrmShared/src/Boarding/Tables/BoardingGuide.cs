@@ -4,7 +4,6 @@ using System.Text.Json.Serialization;
 using Hrm.Shared.App.Attributes;
 using Hrm.Shared.App.Tables;
 using Hrm.Shared.Boarding.Enums;
-using Hrm.Shared.Extensions;
 using Hrm.Shared.Organization.Tables;
 using Hrm.Shared.Recruitment.Tables;
 using Microsoft.EntityFrameworkCore;

@@ -8,8 +8,6 @@ using Microsoft.EntityFrameworkCore;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Runtime.Serialization;
-using Label = Hrm.Shared.App.Attributes.LabelAttribute;
-using Description = Hrm.Shared.App.Attributes.DescriptionAttribute;
 
 // ReSharper disable InconsistentNaming
 

@@ -14,8 +14,6 @@ using Microsoft.EntityFrameworkCore;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using Label = Hrm.Shared.App.Attributes.LabelAttribute;
-using Description = Hrm.Shared.App.Attributes.DescriptionAttribute;
 
 // ReSharper disable InconsistentNaming
 
@@ -56,7 +54,7 @@ public record Employment : BaseTable, IDataverseTable
   [DataverseKey]
   [DataverseMapTable("mserp_personnelnumber", typeof(Worker), MissingRelatedRecordBehavior.Create)]
   [DataverseEditable(false)]
-  [CustomFormLookup(typeof(Worker), nameof(Worker.PersonnelNumber), nameof(Core.Tables.Core.Person.Name))]
+  [CustomFormLookup(typeof(Worker), nameof(Worker.PersonnelNumber), nameof(Worker.Name))]
   public Guid? WorkerId
   {
     // WorkerId, LegalEntityId and EmploymentId together form the unique index and the Dataverse

@@ -5,8 +5,6 @@ using Hrm.Shared.Interfaces;
 using Hrm.Shared.Organization.Enums;
 using Microsoft.EntityFrameworkCore;
 using System.ComponentModel.DataAnnotations;
-using Label = Hrm.Shared.App.Attributes.LabelAttribute;
-using Description = Hrm.Shared.App.Attributes.DescriptionAttribute;
 
 // ReSharper disable InconsistentNaming
 

@@ -6,7 +6,6 @@ using Hrm.Shared.App.Attributes;
 using Hrm.Shared.App.Enums;
 using Hrm.Shared.App.Tables;
 using Hrm.Shared.Interfaces;
-using Hrm.Shared.Reports.Configurations.Report;
 using Hrm.Shared.Organization.Enums;
 using Hrm.Shared.Request.Attributes;
 
@@ -33,8 +32,8 @@ public record EmploymentDetail : BaseTable, IDataverseTable
     [Required]
     [DataverseMapTable("_mserp_fk_employment_id_value", typeof(Employment))]
     [DataverseEditable(false)]
-    [DataverseMapIncludeOutgoingTable("mserp_legalentityid", nameof(LegalEntityId), typeof(LegalEntity))]
-    [DataverseMapIncludeOutgoingTable("mserp_personnelnumber", nameof(PersonnelNumber), typeof(Worker))]
+    [DataverseMapIncludeOutgoingTable("mserp_legalentityid", nameof(Employment.LegalEntityId), typeof(LegalEntity))]
+    [DataverseMapIncludeOutgoingTable("mserp_personnelnumber", nameof(Worker.PersonnelNumber), typeof(Worker))]
     [DataverseMapIncludeOutgoingTable("mserp_employmentstartdate", nameof(ValidFrom), null)]
     [DataverseMapIncludeOutgoingTable("mserp_employmentenddate", nameof(ValidTo), null)]
     [CustomFormLookup(typeof(Employment), nameof(Employment.EmploymentId))]

@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations;
 using Hrm.Shared.App.Attributes;
 using Hrm.Shared.App.Tables;
 using Hrm.Shared.Interfaces;
-using Hrm.Shared.Reports.Configurations.Report;
 
 namespace Hrm.Shared.Organization.Tables;
 

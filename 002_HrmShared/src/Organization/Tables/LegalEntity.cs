@@ -1,13 +1,9 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using Hrm.Shared.App.Attributes;
-using Hrm.Shared.App.Id;
 using Hrm.Shared.App.Tables;
-using Hrm.Shared.Csr.Tables;
 using Hrm.Shared.Interfaces;
 using Hrm.Shared.Organization.Enums;
-using Hrm.Shared.Resource.Tables;
-using Hrm.Shared.Statutory.Tables;
 using Microsoft.EntityFrameworkCore;
 using TimeZone = Hrm.Shared.Organization.Enums.TimeZone;
 

@@ -2,7 +2,6 @@ using System.ComponentModel.DataAnnotations;
 using Hrm.Shared.App.Attributes;
 using Hrm.Shared.App.Enums;
 using Hrm.Shared.App.Tables;
-using Hrm.Shared.Delivery.Tables;
 using Hrm.Shared.Interfaces;
 using Hrm.Shared.Request.Attributes;
 using Microsoft.EntityFrameworkCore;

@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using Hrm.Shared.App.Attributes;
 using Hrm.Shared.App.Enums;
 using Hrm.Shared.App.Tables;
-using Hrm.Shared.Identity.Tables;
 using Hrm.Shared.Interfaces;
 using Hrm.Shared.Organization.Enums;
 using Hrm.Shared.Request.Attributes;

@@ -1,12 +1,9 @@
 using Hrm.Shared.App.Attributes;
 using Hrm.Shared.App.Enums;
 using Hrm.Shared.App.Tables;
-using Hrm.Shared.Extensions;
 using Hrm.Shared.Interfaces;
-using Hrm.Shared.Organization.Attributes;
 using Hrm.Shared.Organization.Enums;
 using Hrm.Shared.Request.Attributes;
-using Hrm.Shared.Services;
 using Microsoft.EntityFrameworkCore;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;

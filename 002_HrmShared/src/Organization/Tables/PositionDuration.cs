@@ -10,8 +10,6 @@ using System.Text.Json.Serialization;
 using Hrm.Shared.App.Constants;
 using Hrm.Shared.App.Enums;
 using Hrm.Shared.App.Models;
-using Hrm.Shared.App.Utility;
-using Hrm.Shared.Commerce.Tables;
 using Hrm.Shared.Request.Attributes;
 namespace Hrm.Shared.Organization.Tables;
 /// <summary>
@@ -31,7 +29,7 @@ public record PositionDuration : BaseTable, IDataverseTable
     /// <summary>
     /// Gets or sets the unique identifier of the associated position.
     /// </summary>
-    [ForeignKey(nameof(Position)), DataverseKey, DataverseMapTable("mserp_positionid", typeof(Position), MissingRelatedRecordBehavior.Create), CustomFormLookup(typeof(Position), nameof(TableForeignKeys.Position.PositionId)), DataverseEditable(false)]
+    [ForeignKey(nameof(Position)), DataverseKey, DataverseMapTable("mserp_positionid", typeof(Position), MissingRelatedRecordBehavior.Create), CustomFormLookup(typeof(Position), nameof(Position.PositionId)), DataverseEditable(false)]
     public Guid PositionId { get; set; }
     /// <summary>
     /// Gets or sets the associated position.

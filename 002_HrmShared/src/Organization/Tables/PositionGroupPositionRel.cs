@@ -34,7 +34,7 @@ public record PositionGroupPositionRel : BaseTable, IDataverseTable
     /// <summary>
     /// Gets or sets the unique identifier of the associated position.
     /// </summary>
-    [ForeignKey(nameof(Position)), DataverseMapTable("mserp_positionid", typeof(Position), MissingRelatedRecordBehavior.Create), DataverseKey, DataverseEditable(false), CustomFormLookup(typeof(Position), nameof(TableForeignKeys.Position.PositionId))]
+    [ForeignKey(nameof(Position)), DataverseMapTable("mserp_positionid", typeof(Position), MissingRelatedRecordBehavior.Create), DataverseKey, DataverseEditable(false), CustomFormLookup(typeof(Position), nameof(Position.PositionId))]
     public Guid PositionId { get; set; }
     /// <summary>
     /// Gets or sets the associated position.

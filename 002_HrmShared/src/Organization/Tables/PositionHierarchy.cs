@@ -10,7 +10,6 @@ using System.Text.Json.Serialization;
 using Hrm.Shared.App.Constants;
 using Hrm.Shared.App.Enums;
 using Hrm.Shared.App.Models;
-using Hrm.Shared.App.Utility;
 using Hrm.Shared.Request.Attributes;
 namespace Hrm.Shared.Organization.Tables;
 /// <summary>
@@ -33,7 +32,7 @@ public record PositionHierarchy : BaseTable, IDataverseTable
     /// <summary>
     /// Gets or sets the unique identifier of the associated position.
     /// </summary>
-    [ForeignKey(nameof(Position)), DataverseKey, DataverseMapTable("mserp_positionid", typeof(Position), MissingRelatedRecordBehavior.Create), DataverseEditable(false), CustomFormLookup(typeof(Position), nameof(TableForeignKeys.Position.PositionId))]
+    [ForeignKey(nameof(Position)), DataverseKey, DataverseMapTable("mserp_positionid", typeof(Position), MissingRelatedRecordBehavior.Create), DataverseEditable(false), CustomFormLookup(typeof(Position), nameof(Position.PositionId))]
     public Guid PositionId { get; set; }
     /// <summary>
     /// Gets or sets the associated position.
@@ -64,7 +63,7 @@ public record PositionHierarchy : BaseTable, IDataverseTable
     /// <summary>
     /// Gets or sets the unique identifier of the associated parent position.
     /// </summary>
-    [DataverseMapTable("mserp_parentpositionid", typeof(Position), MissingRelatedRecordBehavior.Create), Label("ReportsToPosition"), CustomFormLookup(typeof(Position), nameof(TableForeignKeys.Position.PositionId)), CompareWith(nameof(PositionId), CompareOperator.NotEqual)]
+    [DataverseMapTable("mserp_parentpositionid", typeof(Position), MissingRelatedRecordBehavior.Create), Label("ReportsToPosition"), CustomFormLookup(typeof(Position), nameof(Position.PositionId)), CompareWith(nameof(PositionId), CompareOperator.NotEqual)]
     public Guid ParentPositionId { get; set; }
     /// <summary>
     /// Gets or sets the associated parent position.

@@ -60,7 +60,7 @@ public record PositionWorkerAssignment : BaseTable, IDataverseTable {
     [DataverseMap]
     [DataverseKey]
     [CompareWith(nameof(ValidTo), CompareOperator.LessThan)]
-    [Label(nameof(Label.AssignmentStart))]
+    [Label("AssignmentStart")]
     [Editable(false)]
     public DateTimeOffset ValidFrom { get; set; } = DateTimeOffset.MinValue;
 
@@ -69,14 +69,14 @@ public record PositionWorkerAssignment : BaseTable, IDataverseTable {
     /// </summary>
     [DataverseMap]
     [CompareWith(nameof(ValidFrom), CompareOperator.GreaterThan)]
-    [Label(nameof(Label.AssignmentEnd))]
+    [Label("AssignmentEnd")]
     public DateTimeOffset ValidTo { get; set; } = DateTimeOffset.MaxValue;
 
     /// <summary>
     /// Whether this position is the worker's primary position.
     /// </summary>
     [DataverseMapEnumToBool("mserp_isprimaryposition",200000001,200000000)]
-    [Label(nameof(Label.MakePrimary))]
+    [Label("MakePrimary")]
     public bool IsPrimary { get; set; }
 
     /// <summary>

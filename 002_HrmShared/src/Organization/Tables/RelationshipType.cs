@@ -2,12 +2,10 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Runtime.Serialization;
 using System.Text.Json.Serialization;
-using Hrm.Shared.App;
 using Hrm.Shared.App.Attributes;
 using Hrm.Shared.App.Tables;
 using Hrm.Shared.Organization.Enums;
 using Hrm.Shared.Interfaces;
-using Hrm.Shared.App.Interfaces;
 using Microsoft.EntityFrameworkCore;
 
 namespace Hrm.Shared.Organization.Tables;

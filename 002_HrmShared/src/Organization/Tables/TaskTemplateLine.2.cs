@@ -4,18 +4,9 @@ using System.ComponentModel.DataAnnotations;
 
 namespace Hrm.Shared.Organization.Tables;
 
-public record TaskTemplateLine
+public partial record TaskTemplateLine
 {
     public Guid LineId { get; set; }
-
-    [Required]
-    [MaxLength(60)]
-    public string? Name { get; set; }
-
-    [MaxLength(256)]
-    public string? Description { get; set; }
-
-    public TaskAssignmentType AssignmentType { get; set; }
 
     public TaskCalanderUnit DueDateUnit { get; set; }
 

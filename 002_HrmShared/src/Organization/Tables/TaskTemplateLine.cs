@@ -12,7 +12,7 @@ namespace Hrm.Shared.Organization.Tables;
 /// Each party is held as id, user name and personnel number; the personnel number length matches
 /// CompletedByDetail.
 /// </summary>
-public record TaskTemplateLine
+public partial record TaskTemplateLine
 {
     public Guid? GivenByWorkerId { get; set; }
     
@@ -47,7 +47,7 @@ public record TaskTemplateLine
     /// </summary>
     public int DueDate { get; set; }
 
-    public TemplateDateType DueDateType { get; set; }
+    public TaskCalanderUnit DueDateType { get; set; }
 
     public TaskAssignmentType AssignmentType { get; set; }
     
@@ -57,18 +57,18 @@ public record TaskTemplateLine
     public TaskTemplateDetail? TaskDetails { get; set; }
 }
 
-public record TaskTemplateSetting
+public partial record TaskTemplateSetting
 {
     /// <summary>
     /// Each day count here is read with the matching Type field that follows it.
     /// </summary>
     public int CancelTaskAfterDay { get; set; }
     
-    public TemplateDateType CancelTaskAfterDayType { get; set; }
+    public TaskCalanderUnit CancelTaskAfterDayType { get; set; }
     
     public int FollowupAfterDay { get; set; }
     
-    public TemplateDateType FollowupAfterDayType { get; set; }
+    public TaskCalanderUnit FollowupAfterDayType { get; set; }
 }
 
 public record TaskTemplateDetail

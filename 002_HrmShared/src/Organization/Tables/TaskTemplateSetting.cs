@@ -2,7 +2,7 @@ using Hrm.Shared.Organization.Enums;
 
 namespace Hrm.Shared.Organization.Tables;
 
-public record TaskTemplateSetting
+public partial record TaskTemplateSetting
 {
     /// <summary>
     /// Starts as an empty list, so a new setting never holds null here.

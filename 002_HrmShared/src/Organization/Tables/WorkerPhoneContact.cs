@@ -1,4 +1,3 @@
-using Hrm.Shared.App;
 using Hrm.Shared.App.Attributes;
 using Hrm.Shared.App.Enums;
 using Hrm.Shared.App.Tables;

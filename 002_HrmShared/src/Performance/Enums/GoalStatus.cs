@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations;
 namespace Hrm.Shared.Performance.Enums;
 
 /// <summary>
-/// The values are set explicitly from 0 to 4, so reordering the members does not change any stored
+/// The values are set explicitly from 0 to 5, so reordering the members does not change any stored
 /// number.
 /// </summary>
 public enum GoalStatus
@@ -14,5 +14,6 @@ public enum GoalStatus
     [Display(Description = "Needs improvement")]
     NeedsImprovement = 2,
     Completed = 3,
-    Canceled = 4
+    Canceled = 4,
+    NotStarted = 5
 }

@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using Microsoft.EntityFrameworkCore;
 using Hrm.Shared.App.Tables;
 using Hrm.Shared.App.Attributes;
-using Hrm.Shared.App;
 
 namespace Hrm.Shared.Performance.Tables;
 

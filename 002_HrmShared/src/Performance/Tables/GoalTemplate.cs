@@ -1,6 +1,5 @@
 using Hrm.Shared.App.Attributes;
 using Hrm.Shared.App.Tables;
-using Hrm.Shared.Performance.Dtos;
 using Microsoft.EntityFrameworkCore;
 using System.ComponentModel.DataAnnotations;
 using Hrm.Shared.Organization.Tables;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using Hrm.Shared.App.Attributes;
-using Hrm.Shared.Localization;
 using Hrm.Shared.Performance.Enums;
 using Microsoft.EntityFrameworkCore;
 

@@ -2,7 +2,6 @@ namespace Hrm.Shared.Performance.Tables;
 using System.ComponentModel.DataAnnotations;
 using Hrm.Shared.App.Attributes;
 using Hrm.Shared.App.Tables;
-using Hrm.Shared.Employee.Tables;
 using Microsoft.EntityFrameworkCore;
 
 

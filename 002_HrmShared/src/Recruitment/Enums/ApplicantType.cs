@@ -8,5 +8,6 @@ namespace Hrm.Shared.Recruitment.Enums;
 public enum ApplicantType
 {
     InternalApplicant,
-    ExternalApplicant
+    ExternalApplicant,
+    Employee
 }

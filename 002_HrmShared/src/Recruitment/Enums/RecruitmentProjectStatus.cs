@@ -14,5 +14,6 @@ public enum RecruitmentProjectStatus
     [DataverseEnum(200000002)]
     Finished,
     [DataverseEnum(200000003)]
-    Canceled
+    Canceled,
+    PreBudget
 }

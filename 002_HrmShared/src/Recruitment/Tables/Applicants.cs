@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using System.Text.Json.Serialization;
 using Hrm.Shared.App.Attributes;
-using Hrm.Shared.Data.Abstractions;
 
 namespace Hrm.Shared.Recruitment.Tables;
 #region Tables

@@ -1,5 +1,4 @@
 using Hrm.Shared.App.Attributes;
-using Hrm.Shared.App.Common;
 using Hrm.Shared.App.Enums;
 using Hrm.Shared.App.Tables;
 using Hrm.Shared.App.Views;

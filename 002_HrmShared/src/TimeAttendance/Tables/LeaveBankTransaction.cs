@@ -53,7 +53,7 @@ namespace Hrm.Shared.TimeAttendance.Tables
 		[DataverseMapTable("mserp_personnelnumber", typeof(Worker), MissingRelatedRecordBehavior.Create)]
 		[DataverseKey]
 		[DataverseEditable(false)]
-		[CustomFormLookup(typeof(Worker), nameof(Worker.PersonnelNumber), nameof(Person.Name))]
+		[CustomFormLookup(typeof(Worker), nameof(Worker.PersonnelNumber), nameof(Worker.Name))]
 		public required Guid WorkerId { get; set; }
 		
 		/// <summary>

@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using Hrm.Shared.App.Attributes;
 using Hrm.Shared.App.Enums;
 using Hrm.Shared.App.Tables;
-using Hrm.Shared.Appraisals.Tables;
 using Hrm.Shared.Interfaces;
 using Hrm.Shared.Organization.Tables;
 using Hrm.Shared.Request.Attributes;
@@ -72,7 +71,7 @@ public record LeaveEnrollment : BaseTable, IDataverseTable
     [Required]
     [DataverseMapTable("_mserp_fk_plan_id_value", typeof(LeavePlan), nameof(LeavePlan.DataverseId), "mserp_leaveplanid")]
     [Editable(false)]
-    [DataverseMapIncludeOutgoingTable("mserp_dataareaid", nameof(Worker.LegalEntityId), typeof(LegalEntity))]
+    [DataverseMapIncludeOutgoingTable("mserp_dataareaid", nameof(Employment.LegalEntityId), typeof(LegalEntity))]
     [CustomFormLookup(
             typeof(LeavePlan),
             [

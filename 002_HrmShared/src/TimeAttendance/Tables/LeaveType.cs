@@ -36,7 +36,7 @@ public record LeaveType : BaseTable, IDataverseTable
 	/// The other half of the Dataverse key; a legal entity that is missing locally is set to be
 	/// created during mapping.
 	/// </summary>
-	[DataverseMapTable("mserp_dataareaid", typeof(LegalEntity), MissingRelatedRecordBehavior: MissingRelatedRecordBehavior.Create), DataverseKey]
+	[DataverseMapTable("mserp_dataareaid", typeof(LegalEntity), onMissingRelatedRecord: MissingRelatedRecordBehavior.Create), DataverseKey]
 	[DataverseEditable(false, null)]
 	[CustomFormLookup(typeof(LegalEntity), nameof(LegalEntity.LegalEntityId), nameof(LegalEntity.Name))]
 	public Guid LegalEntityId { get; set; }

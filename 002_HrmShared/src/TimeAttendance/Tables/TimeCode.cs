@@ -3,10 +3,8 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using Hrm.Shared.App.Attributes;
-using Hrm.Shared.App.Data;
 using Hrm.Shared.App.Enums;
 using Hrm.Shared.App.Tables;
-using Hrm.Shared.Common;
 
 namespace Hrm.Shared.TimeAttendance.Tables;
 

@@ -1,7 +1,5 @@
 using Hrm.Shared.App.Attributes;
-using Hrm.Shared.App.Interfaces;
 using Hrm.Shared.App.Tables;
-using Hrm.Shared.Organization.Interfaces;
 using Hrm.Shared.Organization.Tables;
 using Microsoft.EntityFrameworkCore;
 using System.ComponentModel.DataAnnotations;

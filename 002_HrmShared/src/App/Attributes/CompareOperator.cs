@@ -1,0 +1,14 @@
+namespace Hrm.Shared.App.Attributes;
+
+/// <summary>
+/// How CompareWithAttribute relates a property to the one it names.
+/// </summary>
+public enum CompareOperator
+{
+    Equal,
+    NotEqual,
+    LessThan,
+    LessThanEqual,
+    GreaterThan,
+    GreaterThanEqual
+}

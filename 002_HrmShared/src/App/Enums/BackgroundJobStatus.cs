@@ -1,0 +1,9 @@
+namespace Hrm.Shared.App.Enums;
+
+public enum BackgroundJobStatus
+{
+    Waiting,
+    Executing,
+    Ended,
+    Error
+}

@@ -1,0 +1,8 @@
+namespace Hrm.Shared.App.Enums;
+
+public enum BatchScheduleFrequencies
+{
+    Onetime,
+    Daily,
+    Weekly
+}

@@ -1,0 +1,7 @@
+namespace Hrm.Shared.App.Enums;
+
+public enum DeliveryMethod
+{
+    SystemNotification,
+    Email
+}

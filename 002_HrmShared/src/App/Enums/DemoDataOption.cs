@@ -1,0 +1,10 @@
+namespace Hrm.Shared.App.Enums;
+
+/// <summary>
+/// Whether the welcome dialog loads demo data.
+/// </summary>
+public enum DemoDataOption
+{
+    NoDemoData,
+    DemoData
+}
