@@ -6,7 +6,8 @@ namespace Hrm.Shared.App.Attributes;
 /// <summary>
 /// The value is an IBAN: a known country code, two check digits and up to 30 letters or digits,
 /// whose number (the first four characters moved to the end, letters as 10 to 35) leaves 1 when
-/// divided by 97. Spaces are ignored. AllowEmpty lets a null or empty value pass.
+/// divided by 97. Spaces are ignored. AllowEmpty lets a null or empty value pass. Kosovo's IBANs
+/// use XK, a code the IBAN registry uses though ISO 3166 does not list it.
 /// </summary>
 [AttributeUsage(AttributeTargets.Property)]
 public class IBanValidationAttribute(bool allowEmpty) : ValidationAttribute("{0} is not a valid IBAN.")
@@ -25,7 +26,7 @@ public class IBanValidationAttribute(bool allowEmpty) : ValidationAttribute("{0}
             && char.IsAsciiLetterUpper(iban[0]) && char.IsAsciiLetterUpper(iban[1])
             && char.IsAsciiDigit(iban[2]) && char.IsAsciiDigit(iban[3])
             && iban.All(char.IsAsciiLetterOrDigit)
-            && IsoUtils.Iso3166(iban[..2]).Alpha2Code != null;
+            && (iban.StartsWith("XK") || IsoUtils.Iso3166(iban[..2]).Alpha2Code != null);
         if (!wellFormed)
         {
             return ValidationRules.Fail(this, validationContext);
