@@ -126,12 +126,12 @@ public static class AttributeExtensions
 
     public static long GetRangeMax<T>(Expression<Func<T, long>> propertyExpression)
     {
-        return GetPropertyAttributeValue(propertyExpression, (RangeAttribute attr) => (long)attr.Maximum);
+        return GetPropertyAttributeValue(propertyExpression, (RangeAttribute attr) => Convert.ToInt64(attr.Maximum));
     }
 
     public static decimal GetRangeMax<T>(Expression<Func<T, decimal>> propertyExpression)
     {
-        return GetPropertyAttributeValue(propertyExpression, (RangeAttribute attr) => (decimal)attr.Maximum);
+        return GetPropertyAttributeValue(propertyExpression, (RangeAttribute attr) => Convert.ToDecimal(attr.Maximum));
     }
 
     public static bool IsDisabled<T>(Expression<Func<T, object>> propertyExpression, PageAction currentAction)
@@ -200,9 +200,9 @@ public static class AttributeExtensions
     public static TValue GetPropertyAttributeValue<T, TOut, TAttribute, TValue>(Expression<Func<T, TOut>> propertyExpression,
     Func<TAttribute, TValue> valueSelector) where TAttribute : Attribute
     {
-        // The body must be a plain member access. A value-type property passed through Func<T,
-        // object> arrives wrapped in a Convert node, and this cast throws.
-        var expression = (MemberExpression)propertyExpression.Body;
+        // A plain member access, or the Convert node around a value-type property passed through
+        // Func<T, object>.
+        var expression = propertyExpression.Body as MemberExpression ?? (MemberExpression)((UnaryExpression)propertyExpression.Body).Operand;
         var propertyInfo = (PropertyInfo)expression.Member;
 
         var attr = propertyInfo.GetCustomAttributes(typeof(TAttribute), true).FirstOrDefault() as TAttribute;
