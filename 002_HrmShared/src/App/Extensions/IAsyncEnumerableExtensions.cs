@@ -22,6 +22,7 @@ public static class IAsyncEnumerableExtensions
                     exceptionHandler?.Invoke(enumerator.Current!, e);
                     if (exceptionHandler is null)
                         throw;
+                    continue;
                 }
 
                 // Null elements are never yielded.

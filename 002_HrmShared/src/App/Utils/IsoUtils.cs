@@ -429,7 +429,7 @@ public class IsoUtils
             Alpha2Code = "CG",
             Alpha3Code = "COG",
             NumericCode = 178,
-            Name = "Congo (DRC)"
+            Name = "Congo"
         },
 
         new Iso3166Item
@@ -1989,7 +1989,7 @@ public class IsoUtils
             Alpha2Code = "EH",
             Alpha3Code = "ESH",
             NumericCode = 732,
-            Name = "Western Sahara[b]"
+            Name = "Western Sahara"
         },
 
         new Iso3166Item
