@@ -95,8 +95,9 @@ ApplicationModel ApplicationModelFromSettings()
     var adminRoles = settings.GetSection("AdminRoles").Get<string[]>() ?? [];
     var language = settings["LanguageId"] ?? "en-US";
     var privileges = new Dictionary<PrivilegeType, PrivilegeSetting>();
+    // A role takes the defaults of each privilege class whose PrivilegeType attribute names it.
     foreach (var (privilegeType, privilegeClass) in PrivilegeExtensions.PrivilegeMap)
-        foreach (var role in roles)
+        foreach (var role in roles.Intersect(privilegeClass.GetCustomAttribute<PrivilegeTypeAttribute>()!.RoleNames))
         {
             var privilege = (PrivilegeBase)Activator.CreateInstance(privilegeClass)!;
             privilege.SetDefaults(role);

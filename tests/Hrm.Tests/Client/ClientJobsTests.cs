@@ -73,8 +73,9 @@ public class ClientJobsTests(WebApplicationFactory<Program> server) : IClassFixt
         var general = Assert.IsType<GeneralSetupPrivilege>(client.GetPrivilege(PrivilegeType.GeneralSetupPrivilege));
         Assert.Equal(PrivilegeValue.Allow, general.AccessWorkflowLookup);
         Assert.Equal(PrivilegeCrud.Read, client.GetPrivilege<OrganizationManagementPrivilege>().OdataTables["Department"]);
-        // Organization gives Read on Department, DataAccess gives Delete: the highest holds.
-        Assert.Equal(PrivilegeCrud.Delete, client.GetODataPrivilege<Department>());
+        // Worker: Auditor reads, HumanResources deletes; the highest holds.
+        Assert.Equal(PrivilegeCrud.Read, client.GetODataPrivilege<Department>());
+        Assert.Equal(PrivilegeCrud.Delete, client.GetODataPrivilege<Worker>());
         Assert.Equal(PrivilegeValue.Allow, client.GetMenuPrivilege(new MenuItem { Name = "Parameters" }));
         Assert.Equal(PrivilegeValue.NotSet, client.GetMenuPrivilege(new MenuItem { Name = "Workflows" }));
         Assert.False(client.IsAdmin());
