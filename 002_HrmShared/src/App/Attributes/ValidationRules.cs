@@ -22,12 +22,7 @@ internal static class ValidationRules
     public static IEnumerable<IGrouping<string, object>> Groups(object? list, string[] groupByPropertyNames) =>
         (list as IEnumerable)?.Cast<object>().Where(x => x != null).GroupBy(x => Key(x, groupByPropertyNames)) ?? [];
 
-    public static TimeSpan Time(object? value) => value switch
-    {
-        TimeOnly time => time.ToTimeSpan(),
-        TimeSpan span => span,
-        _ => TimeSpan.Zero
-    };
+    public static TimeSpan Time(object? value) => value is TimeOnly time ? time.ToTimeSpan() : TimeSpan.Zero;
 
     public static ValidationResult Fail(ValidationAttribute attribute, ValidationContext context) =>
         new(attribute.FormatErrorMessage(context.DisplayName), context.MemberName == null ? null : [context.MemberName]);
