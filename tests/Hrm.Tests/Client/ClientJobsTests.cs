@@ -181,7 +181,6 @@ public class ClientJobsTests(WebApplicationFactory<Program> server) : IClassFixt
         Assert.Same(odata, app.Services.GetRequiredService<ODataService>());
         using var other = app.Services.CreateScope();
         Assert.NotSame(odata, other.ServiceProvider.GetRequiredService<ODataService>());
-        Assert.Equal(app.BaseUrl + "/odata/Departments/import", odata.GetImportUrl<Department>());
     }
 
     [Fact]

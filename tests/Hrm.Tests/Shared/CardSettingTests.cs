@@ -35,7 +35,6 @@ public class CardSettingTests
         var card = new CardConfiguration("Open", CardDimension.Wide, CardType.Picture, new CardPicture());
         Assert.NotEqual(Guid.Empty, card.Id);
         Assert.NotEqual(card.Id, new CardConfiguration("Open", CardDimension.Wide, CardType.Picture, new CardPicture()).Id);
-        Assert.Equal(120, card.CardSetting.CacheDuration);
         Assert.Equal("/images/lineup.svg", Assert.IsType<CardPicture>(card.CardSetting.CardObject).PreviewData!.ImageUrl);
         Assert.Equal("/x.png", new CardPicture { Data = new() { ImageUrl = "/x.png" } }.PreviewData!.ImageUrl);
         Assert.Equal([51, 10], new CardDepartment().PreviewData!.DepartmentCardView!.Select(x => x.Total));

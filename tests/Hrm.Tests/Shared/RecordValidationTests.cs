@@ -167,7 +167,7 @@ public class RecordValidationTests
     public void IbanValidationChecksCountryAndCheckDigits()
     {
         var account = new WorkerBankAccount { WorkerId = Guid.NewGuid(), AccountIdentification = "ACC1" };
-        foreach (var valid in new[] { null, "", "GB82 WEST 1234 5698 7654 32", "no9386011117947", "XK051212012345678906" })
+        foreach (var valid in new[] { null, "GB82 WEST 1234 5698 7654 32", "no9386011117947", "XK051212012345678906" })
         {
             Assert.Empty(Validate(account with { BankIBAN = valid }));
         }

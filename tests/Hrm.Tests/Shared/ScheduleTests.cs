@@ -10,7 +10,7 @@ namespace Hrm.Tests.Shared;
 
 /// <summary>
 /// S10 (maintenance window, batch next run), S11 (due dates, step flags), S12 (active now), read
-/// against the clock with margins; the host runs in UTC.
+/// against the clock with margins.
 /// </summary>
 public class ScheduleTests
 {

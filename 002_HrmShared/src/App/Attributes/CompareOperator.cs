@@ -5,7 +5,6 @@ namespace Hrm.Shared.App.Attributes;
 /// </summary>
 public enum CompareOperator
 {
-    Equal,
     NotEqual,
     LessThan,
     LessThanEqual,

@@ -44,7 +44,6 @@ public class CompareWithAttribute : ValidationAttribute
         int order = ((IComparable)value).CompareTo(other);
         bool valid = this.Operator switch
         {
-            CompareOperator.Equal => order == 0,
             CompareOperator.NotEqual => order != 0,
             CompareOperator.LessThan => order < 0,
             CompareOperator.LessThanEqual => order <= 0,

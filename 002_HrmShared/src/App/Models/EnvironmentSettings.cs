@@ -54,7 +54,7 @@ namespace Hrm.Shared.App.Models
             /// </summary>
             public DateTimeOffset NextWindow()
             {
-                DateTimeOffset date = DateTimeOffset.UtcNow.Date + Time.ToTimeSpan();
+                DateTimeOffset date = new DateTimeOffset(DateTimeOffset.UtcNow.Date + Time.ToTimeSpan(), TimeSpan.Zero);
                 // A time equal to now stays today; only a passed time moves to tomorrow.
                 if (date < DateTimeOffset.UtcNow)
                     date = date.AddDays(1);

@@ -58,13 +58,13 @@ namespace Hrm.Shared.App.Tables
                result = new DateTimeOffset(BatchSchedulerSettings!.DateTimeOfDay.Year, BatchSchedulerSettings.DateTimeOfDay.Month, BatchSchedulerSettings.DateTimeOfDay.Day, BatchSchedulerSettings.DateTimeOfDay.Hour, BatchSchedulerSettings.DateTimeOfDay.Minute, 0, TimeSpan.Zero);
                break;
             case BatchScheduleFrequencies.Weekly:
-               var _date = DateTime.Today;
+               var _date = DateTime.UtcNow.Date;
                _date = _date.AddHours(BatchSchedulerSettings!.HourOfDay.Hour);
                _date = _date.AddMinutes(BatchSchedulerSettings.HourOfDay.Minute);
                // DayOfWeek counts from Sunday as 0, so this goes back to this week's Sunday before
                // moving forward to the chosen day. E.g. on Wednesday (3) with Monday (1) chosen:
                // -3 + 1 gives this week's Monday.
-               _date = _date.AddDays(-(int)DateTime.Today.DayOfWeek);
+               _date = _date.AddDays(-(int)DateTime.UtcNow.Date.DayOfWeek);
                _date = _date.AddDays((int)BatchSchedulerSettings.DayOfWeek);
                // A day and time already passed moves to the same slot next week. In the example
                // above, Monday is past, so the result is next Monday.
@@ -75,7 +75,7 @@ namespace Hrm.Shared.App.Tables
                result = new DateTimeOffset(_date.Year, _date.Month, _date.Day, _date.Hour, _date.Minute, 0, TimeSpan.Zero);
                break;
             case BatchScheduleFrequencies.Daily:
-               _date = DateTime.Today;
+               _date = DateTime.UtcNow.Date;
                _date = _date.AddHours(BatchSchedulerSettings!.HourOfDay.Hour);
                _date = _date.AddMinutes(BatchSchedulerSettings.HourOfDay.Minute);
                // A time already passed today moves to the same time tomorrow.

@@ -4,11 +4,10 @@ public static class FileContentTypes
 {
     /// <summary>
     /// The file extension, without its dot, of a content type: the part after its slash, so
-    /// text/csv gives csv. Parameters such as "; charset=utf-8" are ignored.
+    /// text/csv gives csv.
     /// </summary>
     public static string GetFileExtensionFromContentType(string contentType)
     {
-        string mediaType = contentType.Split(';')[0].Trim();
-        return mediaType[(mediaType.IndexOf('/') + 1)..];
+        return contentType[(contentType.IndexOf('/') + 1)..];
     }
 }

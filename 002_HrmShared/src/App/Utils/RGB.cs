@@ -12,11 +12,11 @@ public class RGB
     public double Blue { get; set; }
 
     /// <summary>
-    /// Reads a colour written #RRGGBB; the # may be left out.
+    /// Reads a colour written #RRGGBB.
     /// </summary>
     public static RGB Parse(string color)
     {
-        string hex = color.Trim().TrimStart('#');
+        string hex = color[1..];
         if (hex.Length != 6 || !int.TryParse(hex, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out int value))
         {
             throw new FormatException($"'{color}' is not a colour written #RRGGBB.");
