@@ -39,7 +39,7 @@ namespace Hrm.Shared.App.Extensions
         return CachedPrivilegeMap;
       }
 
-      CachedPrivilegeMap = new Dictionary<PrivilegeType, Type>();
+      var privilegeMap = new Dictionary<PrivilegeType, Type>();
       // Takes every type assignable to PrivilegeBase, PrivilegeBase included. Only types carrying
       // PrivilegeTypeAttribute enter the map.
       List<Type> allPrivilegeClasses = Assembly.GetAssembly(typeof(PrivilegeBase))?
@@ -56,11 +56,12 @@ namespace Hrm.Shared.App.Extensions
         {
           // If two classes declare the same PrivilegeType, the later one in GetTypes order wins
           // with no error.
-          CachedPrivilegeMap[privilegeTypeAttribute.PrivilegeType] = privilegeClass;
+          privilegeMap[privilegeTypeAttribute.PrivilegeType] = privilegeClass;
         }
       }
 
-      return CachedPrivilegeMap;
+      // Published only when whole, so a caller on another thread never reads a map half built.
+      return CachedPrivilegeMap = privilegeMap;
     }
 
     /// <summary>
@@ -82,7 +83,7 @@ namespace Hrm.Shared.App.Extensions
         return CachedLicenseMap;
       }
 
-      CachedLicenseMap = new Dictionary<PrivilegeType, LicenseModule>();
+      var licenseMap = new Dictionary<PrivilegeType, LicenseModule>();
       List<Type> allPrivilegeClasses = Assembly.GetAssembly(typeof(PrivilegeBase))?
         .GetTypes()
         .Where(t => typeof(PrivilegeBase).IsAssignableFrom(t))
@@ -96,11 +97,11 @@ namespace Hrm.Shared.App.Extensions
         LicenseModuleAttribute licenseModuleAttribute = privilegeClass.GetCustomAttribute<LicenseModuleAttribute>();
         if (licenseModuleAttribute != null && privilegeTypeAttribute != null)
         {
-          CachedLicenseMap[privilegeTypeAttribute.PrivilegeType] = licenseModuleAttribute.LicenseModule;
+          licenseMap[privilegeTypeAttribute.PrivilegeType] = licenseModuleAttribute.LicenseModule;
         }
       }
 
-      return CachedLicenseMap;
+      return CachedLicenseMap = licenseMap;
     }
 
     public static Type GetPrivilegeType(this PrivilegeType privilegeType)
