@@ -127,6 +127,9 @@ public class ClientJobsTests(WebApplicationFactory<Program> server) : IClassFixt
         Assert.Equal((job.Id, tag), (view.Id, view.Name));
         Assert.Equal(1, views.Count);
         Assert.Contains(await odata.FunctionAsync<Job, List<JobListView>>("All"), v => v.Id == job.Id);
+        // The stand-in server serves no actions, so the call is refused and the refusal reaches the caller.
+        var refused = await Assert.ThrowsAsync<WebAppRequestException>(() => odata.ActionAsync<Job>(job.Id, "Close"));
+        Assert.Equal(HttpStatusCode.NotFound, refused.StatusCode);
 
         await odata.DeleteFromView<JobListView>(job.Id);
         Assert.Empty((await odata.GetView<JobListView>(filter: $"Name eq '{tag}'", function: function)).Value);

@@ -2,6 +2,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq.Expressions;
 using System.Net.Http.Json;
 using System.Reflection;
+using Hrm.Client.Exceptions;
 using Hrm.Client.Extensions;
 using Hrm.Shared.App.Attributes;
 using Hrm.Shared.App.Tables;
@@ -306,13 +307,14 @@ public class ODataService(string baseUrl, HttpClient httpClient, NavigationManag
     }
 
     [ExcludeFromCodeCoverage(Justification = "Part of UI testing")]
-    public Task ActionAsync<T>(Guid id, string name) where T : BaseTable
+    public async Task ActionAsync<T>(Guid id, string name) where T : BaseTable
     {
         var tableCacheEntry = GetTableCacheEntry<T>();
         var url = new Uri(_baseUrl + tableCacheEntry.EndPoint + "/" + id.ToString() + "/" + name);
-        // The result is not checked for success here. Callers get the raw HttpResponseMessage
-        // task.
-        return _httpClient.PostAsync(url, null);
+        // A status outside the success range throws WebAppRequestException, as the other calls do.
+        using var response = await _httpClient.PostAsync(url, null);
+        if (!response.IsSuccessStatusCode)
+            throw new WebAppRequestException(response.StatusCode, await response.Content.ReadAsStringAsync());
     }
 
     [ExcludeFromCodeCoverage(Justification = "Part of UI testing")]
