@@ -44,6 +44,10 @@ public class ScheduleTests
             AssertSlot(window.NextWindow(), TimeSpan.FromHours(2), day, now, 7);
         }
 
+        // Every day but the next window's, listed last day first: the day after is the nearest.
+        window.DaysOfWeek = Enum.GetValues<DayOfWeek>().Where(d => d != next.DayOfWeek).Reverse().ToList();
+        AssertSlot(window.NextWindow(), TimeSpan.FromHours(2), (DayOfWeek)(((int)next.DayOfWeek + 1) % 7), now, 2);
+
         window.DaysOfWeek = null!;
         window.Postpone = EnvironmentSettings.MaintenanceSchedule.Delay.OneWeek;
         AssertSlot(window.NextWindow(), TimeSpan.FromHours(2), next.DayOfWeek, now.AddDays(7), 1);

@@ -69,9 +69,9 @@ namespace Hrm.Shared.App.Models
                 // unchanged.
                 if (DaysOfWeek != null && !DaysOfWeek.Contains(dayOfExecution))
                 {
-                    // Takes the first later day in list order, else the list's first entry, so
-                    // list order matters.
-                    var nextDay = DaysOfWeek.FirstOrDefault(x => x > dayOfExecution, DaysOfWeek.FirstOrDefault(dayOfExecution));
+                    // Takes the nearest later day, else the earliest day in the list, so
+                    // list order does not matter.
+                    var nextDay = DaysOfWeek.Where(x => x > dayOfExecution).DefaultIfEmpty(DaysOfWeek.DefaultIfEmpty(dayOfExecution).Min()).Min();
                     // Steps back to Sunday, then forward to nextDay, adding a week when nextDay
                     // falls earlier.
                     date = date.AddDays(-(int)dayOfExecution)
