@@ -38,7 +38,7 @@ public record NotificationSetup : BaseTable
     [MaxLength(10)]
     public string? ShortText { get; set; }
 
-    [Label("Disable notification")]
+    [Label("Enable notification")]
     public bool IsActive { get; set; }
 
     [Label("Mark as urgent")]
