@@ -39,7 +39,7 @@ public record PositionDuration : BaseTable, IDataverseTable
     /// <summary>
     /// Gets or sets the date from which this record entry is considered valid or effective. Used for temporal versioning.
     /// </summary>
-    [DataverseMap("mserp_validfrom"), DataverseEditable(false)]
+    [DataverseMap("mserp_validfrom"), DataverseKey, DataverseEditable(false)]
     public DateTimeOffset Activation { get; set; }
     // Dataverse:mserp_validto
     /// <summary>
