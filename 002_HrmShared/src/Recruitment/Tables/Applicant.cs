@@ -103,7 +103,7 @@ public record Applicant : BaseTable
 
     [CustomFormLookup(typeof(NameSequence), nameof(NameSequence.NameSequenceId), nameof(NameSequence.Description))]
     public Guid? NameSequenceId { get; set; }
-    [DeleteBehavior(DeleteBehavior.Cascade)]
+    [DeleteBehavior(DeleteBehavior.SetNull)]
     [Label("DisplayAs")]
     public virtual NameSequence? NameSequence { get; set; }
 
