@@ -267,6 +267,8 @@ public class TimeAttendancePrivilege : PrivilegeBase
                 OdataTables["WorkTimeTemplate"] = PrivilegeCrud.Delete;
                 MenuItems["LeavePlans"] = PrivilegeValue.Allow;
                 OdataTables["LeavePlan"] = PrivilegeCrud.Delete;
+                MenuItems["LeaveEnrollments"] = PrivilegeValue.Allow;
+                OdataTables["LeaveEnrollment"] = PrivilegeCrud.Delete;
                 MenuItems["LeaveTypes"] = PrivilegeValue.Allow;
                 OdataTables["LeaveType"] = PrivilegeCrud.Delete;
                 MenuItems["LeaveBankTransactions"] = PrivilegeValue.Allow;
