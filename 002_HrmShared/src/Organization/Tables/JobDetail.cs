@@ -67,7 +67,7 @@ public record JobDetail: BaseTable,
     /// The defaults leave an undated row open-ended. The comparison is strict, so equal ValidFrom
     /// and ValidTo fail validation.
     /// </summary>
-    [DataverseMap, CompareWith(nameof(ValidTo), CompareOperator.LessThan),
+    [DataverseMap, DataverseKey, CompareWith(nameof(ValidTo), CompareOperator.LessThan),
      DataverseEditable(false)]
     public DateTimeOffset ValidFrom { get; set; } = DateTimeOffset.MinValue;
 

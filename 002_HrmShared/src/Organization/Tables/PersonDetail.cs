@@ -45,7 +45,7 @@ public record PersonDetail : BaseTable, IDataverseTable
     /// <summary>
     /// Gets or sets the effective date.
     /// </summary>
-    [DataverseMap, Label("Effective"), CompareWith(nameof(ValidTo), CompareOperator.LessThan), DataverseEditable(false)]
+    [DataverseMap, DataverseKey, Label("Effective"), CompareWith(nameof(ValidTo), CompareOperator.LessThan), DataverseEditable(false)]
     public DateTimeOffset ValidFrom { get; set; } = DateTimeOffset.MinValue;
 
     /// <summary>
