@@ -19,7 +19,7 @@ using Radzen;
 namespace Hrm.Tests.Client;
 
 /// <summary>
-/// One test per client job (JOBS.md C1–C9), through the client's own code against the stand-in server.
+/// One test per client job, through the client's own code against the stand-in server.
 /// </summary>
 [Collection(ClientServicesCollection.Name)]
 public class ClientJobsTests(WebApplicationFactory<Program> server) : IClassFixture<WebApplicationFactory<Program>>
@@ -29,7 +29,7 @@ public class ClientJobsTests(WebApplicationFactory<Program> server) : IClassFixt
     private sealed record NameOnly(string Name);
 
     [Fact]
-    public async Task C1_StartUpLoadsTheModelLabelsAndStatics()
+    public async Task StartUpLoadsTheModelLabelsAndStatics()
     {
         using var app = new ClientApp(server);
         var client = app.Client;
@@ -47,7 +47,7 @@ public class ClientJobsTests(WebApplicationFactory<Program> server) : IClassFixt
     }
 
     [Fact]
-    public async Task C2_LabelsAreLookedUpFormattedAndKeyedByAttributeOrPath()
+    public async Task LabelsAreLookedUpFormattedAndKeyedByAttributeOrPath()
     {
         using var app = await ClientApp.StartAsync(server);
         var client = app.Client;
@@ -64,7 +64,7 @@ public class ClientJobsTests(WebApplicationFactory<Program> server) : IClassFixt
     }
 
     [Fact]
-    public async Task C3_PrivilegesAreTheMergedRightsOfTheUsersRoles()
+    public async Task PrivilegesAreTheMergedRightsOfTheUsersRoles()
     {
         using var app = await ClientApp.StartAsync(server);
         var client = app.Client;
@@ -83,7 +83,7 @@ public class ClientJobsTests(WebApplicationFactory<Program> server) : IClassFixt
     }
 
     [Fact]
-    public async Task C4_TableRowsAreCreatedListedReadUpdatedAndDeleted()
+    public async Task TableRowsAreCreatedListedReadUpdatedAndDeleted()
     {
         using var app = await ClientApp.StartAsync(server);
         var odata = app.OData;
@@ -114,7 +114,7 @@ public class ClientJobsTests(WebApplicationFactory<Program> server) : IClassFixt
     }
 
     [Fact]
-    public async Task C5_AViewIsReadThroughItsFunctionAndDeletedThroughItsTable()
+    public async Task AViewIsReadThroughItsFunctionAndDeletedThroughItsTable()
     {
         using var app = await ClientApp.StartAsync(server);
         var odata = app.OData;
@@ -136,7 +136,7 @@ public class ClientJobsTests(WebApplicationFactory<Program> server) : IClassFixt
     }
 
     [Fact]
-    public async Task C6_ExportNavigatesToTheCsvOfTheQueryWithoutPaging()
+    public async Task ExportNavigatesToTheCsvOfTheQueryWithoutPaging()
     {
         using var app = await ClientApp.StartAsync(server);
         var tag = Tag();
@@ -158,7 +158,7 @@ public class ClientJobsTests(WebApplicationFactory<Program> server) : IClassFixt
     }
 
     [Fact]
-    public async Task C7_CacheEntriesGiveEndpointSelectorAndReadOnlyProperties()
+    public async Task CacheEntriesGiveEndpointSelectorAndReadOnlyProperties()
     {
         using var app = await ClientApp.StartAsync(server);
 
@@ -176,7 +176,7 @@ public class ClientJobsTests(WebApplicationFactory<Program> server) : IClassFixt
     }
 
     [Fact]
-    public void C8_AddODataRegistersAScopedServiceBoundToTheUrl()
+    public void AddODataRegistersAScopedServiceBoundToTheUrl()
     {
         using var app = new ClientApp(server);
 
@@ -187,7 +187,7 @@ public class ClientJobsTests(WebApplicationFactory<Program> server) : IClassFixt
     }
 
     [Fact]
-    public async Task C9_HttpHelpersSendJsonPreferAndThrowWithStatusAndBody()
+    public async Task HttpHelpersSendJsonPreferAndThrowWithStatusAndBody()
     {
         var prefer = new PreferHandler(drop: false);
         using var app = new ClientApp(server, prefer);

@@ -12,7 +12,7 @@ using Microsoft.AspNetCore.Mvc.Testing;
 namespace Hrm.Tests.Client;
 
 /// <summary>
-/// The rules and error paths that the client jobs (C1–C9) rest on, against the stand-in server.
+/// The rules and error paths that the client jobs rest on, against the stand-in server.
 /// </summary>
 [Collection(ClientServicesCollection.Name)]
 public class ClientRulesTests(WebApplicationFactory<Program> server) : IClassFixture<WebApplicationFactory<Program>>
@@ -21,7 +21,7 @@ public class ClientRulesTests(WebApplicationFactory<Program> server) : IClassFix
 
     public record GadgetView : BaseView;
 
-    // C1: start-up and labels
+    // Start-up and labels
 
     [Fact]
     public async Task LoadingLabelsBeforeStartUpFetchesTheModelAndKeepsTheGivenLabels()
@@ -46,7 +46,7 @@ public class ClientRulesTests(WebApplicationFactory<Program> server) : IClassFix
         Assert.Equal("Save", app.Client.Labels("save"));
     }
 
-    // C3: privileges
+    // Privileges
 
     [Fact]
     public void WithNoModelLoadedEveryRightIsAFreshDefault()
@@ -84,7 +84,7 @@ public class ClientRulesTests(WebApplicationFactory<Program> server) : IClassFix
         Assert.True(app.Client.IsAdmin());
     }
 
-    // C4, C5: table and view calls
+    // Table and view calls
 
     [Fact]
     public async Task ABadQueryOptionFailsWithBadRequest()
@@ -111,7 +111,7 @@ public class ClientRulesTests(WebApplicationFactory<Program> server) : IClassFix
         Assert.Single(edited.PositionDetails!);
     }
 
-    // C6, C7: export and metadata
+    // Export and metadata
 
     [Fact]
     public async Task ExportWithNoQueryNavigatesToThePlainAddress()
@@ -136,7 +136,7 @@ public class ClientRulesTests(WebApplicationFactory<Program> server) : IClassFix
         Assert.Empty(app.OData.GetTableCacheEntry<Job>().ReadonlyProperties);
     }
 
-    // C9: HTTP helpers
+    // HTTP helpers
 
     [Fact]
     public async Task AServerThatAnswersNoContentGivesDefault()

@@ -8,7 +8,7 @@ using Hrm.Shared.App.Enums;
 namespace Hrm.Tests.Client;
 
 /// <summary>
-/// C11: enum helpers and tabs. No enum of the repo carries MenuName, ODataViewFunction or IgnoreMenuTab, so
+/// Enum helpers and tabs. No enum of the repo carries MenuName, ODataViewFunction or IgnoreMenuTab, so
 /// <see cref="LeaveTab"/> does.
 /// </summary>
 [Collection(ClientServicesCollection.Name)]

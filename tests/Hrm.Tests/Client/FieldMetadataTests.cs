@@ -8,7 +8,7 @@ using Hrm.Shared.TimeAttendance.Tables;
 namespace Hrm.Tests.Client;
 
 /// <summary>
-/// C10: field metadata read from the attributes of the Shared tables, and the error paths it rests on.
+/// Field metadata read from the attributes of the Shared tables, and the error paths it rests on.
 /// </summary>
 [Collection(ClientServicesCollection.Name)]
 public class FieldMetadataTests

@@ -11,7 +11,7 @@ using Radzen.Blazor;
 namespace Hrm.Tests.Client;
 
 /// <summary>
-/// C12 (the labelled column in a RadzenDataGrid) and C13 (grid paging), rendered with bUnit.
+/// The labelled column in a RadzenDataGrid and grid paging, rendered with bUnit.
 /// </summary>
 [Collection(ClientServicesCollection.Name)]
 public class LabeledColumnTests : IDisposable

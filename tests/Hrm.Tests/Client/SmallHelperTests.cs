@@ -11,7 +11,7 @@ using HrmSeverity = Hrm.Shared.App.Enums.NotificationSeverity;
 namespace Hrm.Tests.Client;
 
 /// <summary>
-/// C14 (card CSS), C15 (notifications), C16 (URL check), C17 (query builder), C18 (chart samples).
+/// Card CSS, notifications, the URL check, the query builder and the chart samples.
 /// </summary>
 public class SmallHelperTests
 {

@@ -3,7 +3,7 @@ using Hrm.Shared.App.Extensions;
 namespace Hrm.Tests.Shared;
 
 /// <summary>
-/// S9: AsAsyncEnumerable and Wrap (S2 of JOBS-SHARED: no element after a handled exception).
+/// AsAsyncEnumerable and Wrap (no element after a handled exception).
 /// </summary>
 public class AsyncEnumerableTests
 {

@@ -3,7 +3,7 @@ using Hrm.Shared.Boarding;
 namespace Hrm.Tests.Shared;
 
 /// <summary>
-/// S19: blob paths of boarding guides and guide templates.
+/// Blob paths of boarding guides and guide templates.
 /// </summary>
 public class BoardingPathTests
 {

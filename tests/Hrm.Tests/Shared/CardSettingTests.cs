@@ -4,7 +4,7 @@ using Hrm.Shared.App.Tables;
 namespace Hrm.Tests.Shared;
 
 /// <summary>
-/// S17: dashboard card settings held as typed JSON.
+/// Dashboard card settings held as typed JSON.
 /// </summary>
 public class CardSettingTests
 {

@@ -5,7 +5,7 @@ using Hrm.Shared.App.Utils;
 namespace Hrm.Tests.Shared;
 
 /// <summary>
-/// S13: countries, languages and translator languages (with the S5/S6 name mends of JOBS-SHARED).
+/// Countries, languages and translator languages.
 /// </summary>
 public class CountryLanguageTests
 {

@@ -5,7 +5,7 @@ using Hrm.Shared.App.Tables;
 namespace Hrm.Tests.Shared;
 
 /// <summary>
-/// S7: custom fields on a row, read and written by name, and their hash.
+/// Custom fields on a row, read and written by name, and their hash.
 /// </summary>
 public class CustomFieldTests
 {

@@ -11,7 +11,7 @@ using Hrm.Shared.Request.Views;
 namespace Hrm.Tests.Shared;
 
 /// <summary>
-/// S22: goal measurement values and the small display and state helpers.
+/// Goal measurement values and the small display and state helpers.
 /// </summary>
 public class HelperTests
 {

@@ -8,7 +8,7 @@ using Hrm.Shared.Connectors.BusinessCentral.Models;
 namespace Hrm.Tests.Shared;
 
 /// <summary>
-/// S24: the shared JSON options and the Business Central response envelopes.
+/// The shared JSON options and the Business Central response envelopes.
 /// </summary>
 public class JsonOptionsTests
 {

@@ -4,7 +4,7 @@ using Hrm.Shared.App.Tables;
 namespace Hrm.Tests.Shared;
 
 /// <summary>
-/// S18: licence switches.
+/// Licence switches.
 /// </summary>
 public class LicenseAndDefaultsTests
 {

@@ -5,7 +5,7 @@ using Hrm.Shared.App.Utils;
 namespace Hrm.Tests.Shared;
 
 /// <summary>
-/// S14 (icon list) and S15 (menu tree).
+/// The icon list and the menu tree.
 /// </summary>
 public class MenuIconTests
 {

@@ -3,7 +3,7 @@ using Hrm.Shared.App.Extensions;
 namespace Hrm.Tests.Shared;
 
 /// <summary>
-/// S8: identification-number masks and the regexes beside them.
+/// Identification-number masks and the regexes beside them.
 /// </summary>
 public class NumberMaskTests
 {

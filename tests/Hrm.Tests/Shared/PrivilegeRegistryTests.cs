@@ -11,7 +11,7 @@ using Hrm.Shared.TimeAttendance.Privileges;
 namespace Hrm.Tests.Shared;
 
 /// <summary>
-/// S1 (privilege registry and licence map) and S2 (privilege JSON on a PrivilegeSetting).
+/// The privilege registry and licence map, and privilege JSON on a PrivilegeSetting.
 /// </summary>
 public class PrivilegeRegistryTests
 {

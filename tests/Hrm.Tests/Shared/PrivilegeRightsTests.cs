@@ -16,7 +16,7 @@ using Hrm.Shared.TimeAttendance.Privileges;
 namespace Hrm.Tests.Shared;
 
 /// <summary>
-/// S3 (access level), S4 (merging rights), S5 (rights checks) and S6 (role defaults).
+/// Access level, merging rights, rights checks and role defaults.
 /// </summary>
 public class PrivilegeRightsTests
 {

@@ -7,7 +7,7 @@ using Hrm.Shared.PayrollInterface.Tables;
 namespace Hrm.Tests.Shared;
 
 /// <summary>
-/// S20: the hand-written record members (ToString/PrintMembers, Equals, GetHashCode, copy constructor).
+/// The hand-written record members (ToString/PrintMembers, Equals, GetHashCode, copy constructor).
 /// </summary>
 public class RecordTests
 {

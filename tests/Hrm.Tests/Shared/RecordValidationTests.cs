@@ -10,7 +10,7 @@ using MailSetting = Hrm.Shared.App.Models.ConnectorModel.MailSetting;
 namespace Hrm.Tests.Shared;
 
 /// <summary>
-/// S23: the validation attributes check their rules when a record is validated as a form or the
+/// The validation attributes check their rules when a record is validated as a form or the
 /// server does it, through Validator.TryValidateObject.
 /// </summary>
 public class RecordValidationTests

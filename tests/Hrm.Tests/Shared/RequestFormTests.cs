@@ -5,7 +5,7 @@ using Hrm.Shared.Request.Views;
 namespace Hrm.Tests.Shared;
 
 /// <summary>
-/// S21: request form field values and the walks over a form's fields.
+/// Request form field values and the walks over a form's fields.
 /// </summary>
 public class RequestFormTests
 {

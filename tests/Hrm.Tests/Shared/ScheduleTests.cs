@@ -9,7 +9,7 @@ using Hrm.Shared.Organization.Tables;
 namespace Hrm.Tests.Shared;
 
 /// <summary>
-/// S10 (maintenance window, batch next run), S11 (due dates, step flags), S12 (active now), read
+/// Maintenance window, batch next run, due dates, step flags and active now, read
 /// against the clock with margins.
 /// </summary>
 public class ScheduleTests

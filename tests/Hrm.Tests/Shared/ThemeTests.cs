@@ -5,7 +5,7 @@ using Hrm.Shared.App.Utils;
 namespace Hrm.Tests.Shared;
 
 /// <summary>
-/// S16: theme catalogue, its CSS, and the shades CalculateColors derives through RGB/HSV.
+/// Theme catalogue, its CSS, and the shades CalculateColors derives through RGB/HSV.
 /// </summary>
 public class ThemeTests
 {
