@@ -51,7 +51,7 @@ public static class NotificationExtensions
     public static Notification NewNotificationObject(this NotificationSeverity notificationSeverity, Guid userId, string title, string message, NotificationType notificationType, string url, Guid? refId, string refEntity)
     {
         message = string.IsNullOrEmpty(message) ? title : message;
-        var notification = new Notification()
+        return new Notification()
         {
             CreatedDateTime      = DateTime.UtcNow,
             UserId               = userId,
@@ -60,7 +60,5 @@ public static class NotificationExtensions
             NotificationType     = notificationType,
             NotificationData     = new NotificationData(message, url, refId, refEntity)
         };
-
-        return notification;
     }
 }

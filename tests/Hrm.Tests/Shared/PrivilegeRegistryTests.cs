@@ -67,6 +67,6 @@ public class PrivilegeRegistryTests
         Assert.False(((PrivilegeBase)roundTripped.Privilege).MenuItems.ContainsKey("labels"));
 
         var broken = new PrivilegeSetting(PrivilegeType.SystemUserPrivilege) { PrivilegeSet = "{not json" };
-        Assert.ThrowsAny<JsonException>(() => (object)broken.Privilege);
+        Assert.ThrowsAny<JsonException>(() => broken.Privilege);
     }
 }

@@ -13,7 +13,7 @@ public class ODataQuery<T>
     private readonly List<Expression<Func<T, object>>> expandSelectors = new();
     private readonly List<Expression<Func<T, object>>> orderBySelectors = new();
 
-    private string? queryFunctionNameSelector;
+    private string? queryFunctionName;
 
     public ODataQuery<T> Expand(Expression<Func<T, object>> selector)
     {
@@ -42,7 +42,7 @@ public class ODataQuery<T>
             {
                 if (_Selector.Body.NodeType == ExpressionType.MemberAccess)
                 {
-                    if (((MemberExpression)_Selector.Body) is MemberExpression member)
+                    if (_Selector.Body is MemberExpression member)
                     {
                         options += member.Member.Name + ",";
                     }
@@ -60,8 +60,7 @@ public class ODataQuery<T>
             }
             if (!string.IsNullOrEmpty(options))
             {
-                options = options.TrimEnd(',');
-                return options;
+                return options.TrimEnd(',');
             }
         }
         return null;
@@ -86,13 +85,13 @@ public class ODataQuery<T>
         if (!string.IsNullOrEmpty(functionName))
             functionName = $"/{functionName}({parameters})";
 
-        this.queryFunctionNameSelector = functionName;
+        this.queryFunctionName = functionName;
         return this;
     }
 
     public string? GetQueryFunctionName()
     {
-        return queryFunctionNameSelector;
+        return queryFunctionName;
     }
 }
 

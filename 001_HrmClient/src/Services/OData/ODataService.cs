@@ -61,7 +61,7 @@ public class ODataService(string baseUrl, HttpClient httpClient, NavigationManag
             // The integration state is read once, when the entry is first built. If
             // ApplicationModel loads or changes later, this cached entry does not pick up the new
             // read-only list.
-            var IsDataEnabled = IsDataverseEnabled<T>(typeof(T));
+            var isDataverseEnabled = IsDataverseEnabled<T>(typeof(T));
             // A property is marked read-only when its DataverseEditable AllowEdit equals the
             // opposite of the integration flag. With integration on, that means AllowEdit ==
             // false. With it off, AllowEdit == true. Properties with no attribute are never added
@@ -70,7 +70,7 @@ public class ODataService(string baseUrl, HttpClient httpClient, NavigationManag
             tableCacheEntry.ReadonlyProperties.AddRange([.. typeof(T)
                     .GetProperties()
                     .Where(pt =>
-                            pt.GetCustomAttribute<DataverseEditableAttribute>()?.AllowEdit == !IsDataEnabled)
+                            pt.GetCustomAttribute<DataverseEditableAttribute>()?.AllowEdit == !isDataverseEnabled)
                     .Select(pt => pt.Name)]);
             TableCache.Add(typeof(T), tableCacheEntry);
         }
@@ -84,8 +84,8 @@ public class ODataService(string baseUrl, HttpClient httpClient, NavigationManag
         // The name to check is the part after the first underscore of the Dataverse entity name.
         // For "ab_employee_x" that is "employee". A name with no underscore gives an empty string.
         var tableName = type.GetCustomAttribute<DataverseTableAttribute>()?.Entity ?? type.Name ?? "";
-        var q = tableName.Split("_");
-        var tableNameAlone = q.Length > 1 ? q[1] : string.Empty;
+        var nameParts = tableName.Split("_");
+        var tableNameAlone = nameParts.Length > 1 ? nameParts[1] : string.Empty;
 
         // If ApplicationModel or its list is null, the result is false and integration counts as
         // disabled. The list must hold lower-case names, because the name is lower-cased before
@@ -191,8 +191,7 @@ public class ODataService(string baseUrl, HttpClient httpClient, NavigationManag
     public T Create<T>() where T : BaseTable
     {
         var tableCacheEntry = GetTableCacheEntry<T>();
-        var item = (T)tableCacheEntry.DefaultConstructor();
-        return item;
+        return (T)tableCacheEntry.DefaultConstructor();
     }
 
     [ExcludeFromCodeCoverage(Justification = "Part of UI testing")]
@@ -272,8 +271,7 @@ public class ODataService(string baseUrl, HttpClient httpClient, NavigationManag
         // queryParams is appended after "()" as given, so it must start with "?" if it is a query
         // string. The raw response body is returned without unwrapping Value.
         var url = new Uri($"{_baseUrl}{tableCacheEntry.EndPoint}/{name}(){queryParams}");
-        var response = await _httpClient.GetFromWebAppAsync<TResponse>(url);
-        return response;
+        return await _httpClient.GetFromWebAppAsync<TResponse>(url);
     }
 
     [ExcludeFromCodeCoverage(Justification = "Part of UI testing")]
@@ -302,8 +300,7 @@ public class ODataService(string baseUrl, HttpClient httpClient, NavigationManag
         var url = new Uri(_baseUrl + tableCacheEntry.EndPoint + "/" + id.ToString() + "/" + name + "(" + parameters + ")");
         // Unlike the other FunctionAsync overloads, this one reads the response as TResponse
         // directly instead of unwrapping it from ODataFunctionResponse.
-        var response = await _httpClient.GetFromWebAppAsync<TResponse>(url);
-        return response;
+        return await _httpClient.GetFromWebAppAsync<TResponse>(url);
     }
 
     [ExcludeFromCodeCoverage(Justification = "Part of UI testing")]
@@ -337,11 +334,11 @@ public class ODataService(string baseUrl, HttpClient httpClient, NavigationManag
     public Task<T> Put<T>(T record) where T : BaseTable
     {
         var tableCacheEntry = GetTableCacheEntry<T>();
-        var url = new Uri(_baseUrl + tableCacheEntry.EndPoint + "(" + ((BaseTable)(object)record).Id.ToString() + ")");
+        var url = new Uri(_baseUrl + tableCacheEntry.EndPoint + "(" + record.Id.ToString() + ")");
         // Only the clone built by UpdateCloner is sent, not the caller's instance, and the address
         // uses the clone's Id. The url value built above is not used.
         var clonedRecord = (T)tableCacheEntry.UpdateCloner(record);
-        return _httpClient.PutToWebAppAsync(_baseUrl + tableCacheEntry.EndPoint + "(" + ((BaseTable)(object)clonedRecord).Id.ToString() + ")", clonedRecord);
+        return _httpClient.PutToWebAppAsync(_baseUrl + tableCacheEntry.EndPoint + "(" + clonedRecord.Id.ToString() + ")", clonedRecord);
     }
 
     [ExcludeFromCodeCoverage(Justification = "Part of UI testing")]
