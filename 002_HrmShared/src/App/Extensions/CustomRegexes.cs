@@ -39,7 +39,7 @@ public partial class CustomRegexes
         if (!string.IsNullOrEmpty(format))
         {
             // Output length always equals format length; slots left once value runs out stay '\0'.
-            char[] value2 = new char[format.Length];
+            char[] formatted = new char[format.Length];
             for (int i = 0; i < format.Length; i++)
             {
                 if (format[i] == '#')
@@ -49,7 +49,7 @@ public partial class CustomRegexes
                         continue;
                     }
 
-                    value2[i] = value[0];
+                    formatted[i] = value[0];
                     value = value[1..];
                     continue;
                 }
@@ -61,16 +61,16 @@ public partial class CustomRegexes
                         continue;
                     }
 
-                    value2[i] = (showStarValue ? value[0] : '*');
+                    formatted[i] = (showStarValue ? value[0] : '*');
                     value = value[1..];
                 }
                 else
                 {
-                    value2[i] = format[i];
+                    formatted[i] = format[i];
                 }
             }
 
-            return new string(value2);
+            return new string(formatted);
         }
 
         // A null or empty format returns the value unchanged.

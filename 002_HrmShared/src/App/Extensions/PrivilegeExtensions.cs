@@ -130,8 +130,7 @@ namespace Hrm.Shared.App.Extensions
       }
 
       // Needs a public parameterless constructor on the mapped class.
-      object privilegeObject = Activator.CreateInstance(privilegeObjectType);
-      return privilegeObject;
+      return Activator.CreateInstance(privilegeObjectType);
     }
 
     public static void SetAccessLevel(this PrivilegeSetting privilegeSetting)

@@ -393,33 +393,33 @@ public record ThemeObject
 	/// same keys. A storeAs of "primary" fills --rz-primary, --rz-primary-light,
 	/// --rz-primary-lighter, --rz-primary-dark and --rz-primary-darker.
 	/// </summary>
-	public void CalculateColors(string baseColer, string storeAs)
+	public void CalculateColors(string baseColor, string storeAs)
 	{
-		var baseRgb = Utils.RGB.Parse(baseColer);
-		// Hue is never changed, so every shade keeps the base hue. c is read after the other
+		var baseRgb = Utils.RGB.Parse(baseColor);
+		// Hue is never changed, so every shade keeps the base hue. baseHsv is read after the other
 		// shades are changed, so each shade takes its own ToHSV result.
-		var c = baseRgb.ToHSV();
-		var l = baseRgb.ToHSV();
-		var lL = baseRgb.ToHSV();
-		var d = baseRgb.ToHSV();
-		var dM = baseRgb.ToHSV();
+		var baseHsv = baseRgb.ToHSV();
+		var light = baseRgb.ToHSV();
+		var lighter = baseRgb.ToHSV();
+		var dark = baseRgb.ToHSV();
+		var darker = baseRgb.ToHSV();
 		// With S = 0.8 and V = 0.5, lighter becomes S = 0.2 and V = 1.
-		lL.Saturation = c.Saturation * 0.25;
-		lL.Value = 1;
-		l.Saturation = c.Saturation * 0.88;
+		lighter.Saturation = baseHsv.Saturation * 0.25;
+		lighter.Value = 1;
+		light.Saturation = baseHsv.Saturation * 0.88;
 		// Moves brightness 80% of the way toward 1. With S = 0.8 and V = 0.5, light becomes S =
 		// 0.704 and V = 0.9.
-		l.Value = ((1 - c.Value) * 0.8) + c.Value;
+		light.Value = ((1 - baseHsv.Value) * 0.8) + baseHsv.Value;
 		// With V = 0.5, dark becomes V = 0.44 and darker becomes V = 0.375. Saturation is kept.
-		d.Value = c.Value * 0.88;
-		dM.Value = c.Value * 0.75;
+		dark.Value = baseHsv.Value * 0.88;
+		darker.Value = baseHsv.Value * 0.75;
 		// A null CSS result is stored as an empty string. The key then exists, so
 		// RootValuesComposed writes the empty value and skips the default for that key.
-		Values["--rz-" + storeAs] = c.ToRGB().ToCSS() ?? "";
-		Values["--rz-" + storeAs + "-light"] = l.ToRGB().ToCSS() ?? "";
-		Values["--rz-" + storeAs + "-lighter"] = lL.ToRGB().ToCSS() ?? "";
-		Values["--rz-" + storeAs + "-dark"] = d.ToRGB().ToCSS() ?? "";
-		Values["--rz-" + storeAs + "-darker"] = dM.ToRGB().ToCSS() ?? "";
+		Values["--rz-" + storeAs] = baseHsv.ToRGB().ToCSS() ?? "";
+		Values["--rz-" + storeAs + "-light"] = light.ToRGB().ToCSS() ?? "";
+		Values["--rz-" + storeAs + "-lighter"] = lighter.ToRGB().ToCSS() ?? "";
+		Values["--rz-" + storeAs + "-dark"] = dark.ToRGB().ToCSS() ?? "";
+		Values["--rz-" + storeAs + "-darker"] = darker.ToRGB().ToCSS() ?? "";
 	}
 	/// <summary>
 	/// Returns an empty string for light themes, so Css adds nothing for them.
