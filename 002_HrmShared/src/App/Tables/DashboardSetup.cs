@@ -67,11 +67,11 @@ public record DashboardSetup :
             builder.Append(", ");
         }
         builder.Append("Name = ");
-        builder.Append((object?)Name);
+        builder.Append(Name);
         builder.Append(", Description = ");
-        builder.Append((object?)Description);
+        builder.Append(Description);
         builder.Append(", Setting = ");
-        builder.Append((object?)Setting);
+        builder.Append(Setting);
         return true;
     }
 #pragma warning disable CA1065
@@ -93,7 +93,7 @@ public record DashboardSetup :
         // DashboardSetupSetting is a class with no Equals override, so Setting compares by
         // reference. Two setups whose settings hold identical values in separate instances are
         // therefore unequal.
-        return ((object)this == other) || (base.Equals((BaseTable)(other))) && EqualityComparer<string>.Default.Equals(name, other.name) && EqualityComparer<string>.Default.Equals(description, other.description) && EqualityComparer<DashboardSetupSetting>.Default.Equals(setting, other.setting);
+        return ((object)this == other) || (base.Equals(other)) && EqualityComparer<string>.Default.Equals(name, other.name) && EqualityComparer<string>.Default.Equals(description, other.description) && EqualityComparer<DashboardSetupSetting>.Default.Equals(setting, other.setting);
     }
 
     /// <summary>

@@ -123,7 +123,7 @@ public record DataverseEntity :
         builder.Append(", FinanceAndOperationsEntityId = ");
         builder.Append(FinanceAndOperationsEntityId.ToString());
         builder.Append(", PhysicalName = ");
-        builder.Append((object?)PhysicalName);
+        builder.Append(PhysicalName);
         builder.Append(", HasBeenGenerated = ");
         builder.Append(HasBeenGenerated.ToString());
         builder.Append(", IncomingTriggerEnabled = ");
@@ -157,7 +157,7 @@ public record DataverseEntity :
     /// </summary>
     public virtual bool Equals(DataverseEntity other)
     {
-        return ((object)this == other) || (base.Equals((BaseTable)(other))) && EqualityComparer<Guid?>.Default.Equals(dataverseId, other.dataverseId) && EqualityComparer<Guid>.Default.Equals(financeAndOperationsEntityId, other.financeAndOperationsEntityId) && EqualityComparer<string>.Default.Equals(physicalName, other.physicalName) && EqualityComparer<bool>.Default.Equals(hasBeenGenerated, other.hasBeenGenerated) && EqualityComparer<bool>.Default.Equals(incomingTriggerEnabled, other.incomingTriggerEnabled) && EqualityComparer<bool>.Default.Equals(outgoingWebhookEnabled, other.outgoingWebhookEnabled) && EqualityComparer<bool>.Default.Equals(periodicSyncEnabled, other.periodicSyncEnabled);
+        return ((object)this == other) || (base.Equals(other)) && EqualityComparer<Guid?>.Default.Equals(dataverseId, other.dataverseId) && EqualityComparer<Guid>.Default.Equals(financeAndOperationsEntityId, other.financeAndOperationsEntityId) && EqualityComparer<string>.Default.Equals(physicalName, other.physicalName) && EqualityComparer<bool>.Default.Equals(hasBeenGenerated, other.hasBeenGenerated) && EqualityComparer<bool>.Default.Equals(incomingTriggerEnabled, other.incomingTriggerEnabled) && EqualityComparer<bool>.Default.Equals(outgoingWebhookEnabled, other.outgoingWebhookEnabled) && EqualityComparer<bool>.Default.Equals(periodicSyncEnabled, other.periodicSyncEnabled);
     }
 
     /// <summary>

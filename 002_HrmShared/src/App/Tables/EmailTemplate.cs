@@ -104,19 +104,19 @@ public record EmailTemplate :
             builder.Append(", ");
         }
         builder.Append("Name = ");
-        builder.Append((object?)Name);
+        builder.Append(Name);
         builder.Append(", EmailType = ");
         builder.Append(this.EmailType.ToString());
         builder.Append(", FunctionalArea = ");
         builder.Append(FunctionalArea.ToString());
         builder.Append(", EmailSubject = ");
-        builder.Append((object?)EmailSubject);
+        builder.Append(EmailSubject);
         builder.Append(", EmailBody = ");
-        builder.Append((object?)EmailBody);
+        builder.Append(EmailBody);
         builder.Append(", EmailBodyAttachments = ");
         // List<T> does not override ToString, so this line prints the list's type name rather than
         // the attachments it holds.
-        builder.Append((object?)EmailBodyAttachments);
+        builder.Append(EmailBodyAttachments);
         return true;
     }
 #pragma warning disable CA1065
@@ -141,7 +141,7 @@ public record EmailTemplate :
     /// </summary>
     public virtual bool Equals(EmailTemplate other)
     {
-        return ((object)this == other) || (base.Equals((BaseTable)(other))) && EqualityComparer<string>.Default.Equals(name, other.name) && EqualityComparer<EmailType>.Default.Equals(emailType, other.emailType) && EqualityComparer<FunctionalArea>.Default.Equals(functionalArea, other.functionalArea) && EqualityComparer<string>.Default.Equals(emailSubject, other.emailSubject) && EqualityComparer<string>.Default.Equals(emailBody, other.emailBody) && EqualityComparer<List<EmailBodyAttachment>>.Default.Equals(emailBodyAttachments, other.emailBodyAttachments);
+        return ((object)this == other) || (base.Equals(other)) && EqualityComparer<string>.Default.Equals(name, other.name) && EqualityComparer<EmailType>.Default.Equals(emailType, other.emailType) && EqualityComparer<FunctionalArea>.Default.Equals(functionalArea, other.functionalArea) && EqualityComparer<string>.Default.Equals(emailSubject, other.emailSubject) && EqualityComparer<string>.Default.Equals(emailBody, other.emailBody) && EqualityComparer<List<EmailBodyAttachment>>.Default.Equals(emailBodyAttachments, other.emailBodyAttachments);
     }
 
     /// <summary>
@@ -236,15 +236,15 @@ public record EmailBodyAttachment
         // instead of letting the process overflow its stack.
         System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
         builder.Append("FileName = ");
-        builder.Append((object?)FileName);
+        builder.Append(FileName);
         builder.Append(", BlobName = ");
-        builder.Append((object?)BlobName);
+        builder.Append(BlobName);
         builder.Append(", CreatedDate = ");
         // DateTimeOffset.ToString() formats with the current culture, so this text differs between
         // machines.
         builder.Append(CreatedDate.ToString());
         builder.Append(", CreatedBy = ");
-        builder.Append((object?)CreatedBy);
+        builder.Append(CreatedBy);
         return true;
     }
 #pragma warning disable CA1065

@@ -83,15 +83,15 @@ public record FilterGroup :
             builder.Append(", ");
         }
         builder.Append("Name = ");
-        builder.Append((object?)Name);
+        builder.Append(Name);
         builder.Append(", Description = ");
-        builder.Append((object?)Description);
+        builder.Append(Description);
         builder.Append(", FilterType = ");
         builder.Append(FilterType.ToString());
         builder.Append(", FilterOption = ");
         // A new group's FilterOption is null. StringBuilder.Append then appends nothing, giving
         // "FilterOption = }" at the end.
-        builder.Append((object?)this.FilterOption);
+        builder.Append(this.FilterOption);
         return true;
     }
 #pragma warning disable CA1065
@@ -108,7 +108,7 @@ public record FilterGroup :
     {
         // FilterOption is a record, so it is compared by the values of its four members, each
         // using its own Equals.
-        return ((object)this == other) || (base.Equals((BaseTable)(other))) && EqualityComparer<string>.Default.Equals(name, other.name) && EqualityComparer<string>.Default.Equals(description, other.description) && EqualityComparer<FilterGroupType>.Default.Equals(filterType, other.filterType) && EqualityComparer<FilterOption>.Default.Equals(filterOption, other.filterOption);
+        return ((object)this == other) || (base.Equals(other)) && EqualityComparer<string>.Default.Equals(name, other.name) && EqualityComparer<string>.Default.Equals(description, other.description) && EqualityComparer<FilterGroupType>.Default.Equals(filterType, other.filterType) && EqualityComparer<FilterOption>.Default.Equals(filterOption, other.filterOption);
     }
 
     /// <summary>
@@ -194,13 +194,13 @@ public record FilterOption
         // printed.
         System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
         builder.Append("WorkerFilterOption = ");
-        builder.Append((object?)this.WorkerFilterOption);
+        builder.Append(this.WorkerFilterOption);
         builder.Append(", PositionFilterOption = ");
-        builder.Append((object?)this.PositionFilterOption);
+        builder.Append(this.PositionFilterOption);
         builder.Append(", EmploymentFilterOption = ");
-        builder.Append((object?)this.EmploymentFilterOption);
+        builder.Append(this.EmploymentFilterOption);
         builder.Append(", RequestFilterOption = ");
-        builder.Append((object?)this.RequestFilterOption);
+        builder.Append(this.RequestFilterOption);
         return true;
     }
 #pragma warning disable CA1065

@@ -295,19 +295,19 @@ namespace Hrm.Shared.Organization.Tables
             // A null DataverseId prints as an empty string, giving "DataverseId = , Name = ...".
             builder.Append((DataverseId).ToString());
             builder.Append("" + ", Name = ");
-            builder.Append((object?)Name);
+            builder.Append(Name);
             builder.Append("" + ", LegalEntityId = ");
             builder.Append((LegalEntityId).ToString());
             builder.Append("" + ", LegalEntity = ");
             // Navigation properties are appended through their own ToString. A loaded LegalEntity
             // nests its full record text here, and a null one appends nothing.
-            builder.Append((object?)LegalEntity);
+            builder.Append(LegalEntity);
             builder.Append("" + ", Description = ");
-            builder.Append((object?)Description);
+            builder.Append(Description);
             builder.Append("" + ", CurrencyId = ");
             builder.Append((CurrencyId).ToString());
             builder.Append("" + ", Currency = ");
-            builder.Append((object?)Currency);
+            builder.Append(Currency);
             builder.Append("" + ", EffectiveDate = ");
             // DateTimeOffset.ToString uses the current culture, so the same dates print
             // differently on machines with different settings.
@@ -319,13 +319,13 @@ namespace Hrm.Shared.Organization.Tables
             builder.Append("" + ", PayRateConversionId = ");
             builder.Append((PayRateConversionId).ToString());
             builder.Append("" + ", PayRateConversion = ");
-            builder.Append((object?)PayRateConversion);
+            builder.Append(PayRateConversion);
             builder.Append("" + ", CompType = ");
             builder.Append((CompType).ToString());
             builder.Append("" + ", CompensationGridId = ");
             builder.Append((CompensationGridId).ToString());
             builder.Append("" + ", CompensationGrid = ");
-            builder.Append((object?)CompensationGrid);
+            builder.Append(CompensationGrid);
             builder.Append("" + ", MarketPriceIndicator = ");
             builder.Append((MarketPriceIndicator).ToString());
             builder.Append("" + ", OutOfRangeTolerance = ");
@@ -358,7 +358,7 @@ namespace Hrm.Shared.Organization.Tables
             // rely on base.Equals returning false when other is null. Navigation properties
             // compare with their own Equals, so two plans with identical keys differ when only one
             // has LegalEntity loaded.
-            return (object)this == other || base.Equals((BaseTable?)other) && EqualityComparer<Guid?>.Default.Equals(m_DataverseId, other.m_DataverseId) && EqualityComparer<string>.Default.Equals(m_Name, other.m_Name) && EqualityComparer<Guid>.Default.Equals(m_LegalEntityId, other.m_LegalEntityId) && EqualityComparer<LegalEntity>.Default.Equals(m_LegalEntity, other.m_LegalEntity) && EqualityComparer<string>.Default.Equals(m_Description, other.m_Description) && EqualityComparer<Guid>.Default.Equals(m_CurrencyId, other.m_CurrencyId) && EqualityComparer<Currency>.Default.Equals(m_Currency, other.m_Currency) && EqualityComparer<DateTimeOffset>.Default.Equals(m_EffectiveDate, other.m_EffectiveDate) && EqualityComparer<DateTimeOffset>.Default.Equals(m_ExpirationDate, other.m_ExpirationDate) && EqualityComparer<CompHireRule>.Default.Equals(m_HireRule, other.m_HireRule) && EqualityComparer<Guid>.Default.Equals(m_PayRateConversionId, other.m_PayRateConversionId) && EqualityComparer<PayRateConversion>.Default.Equals(m_PayRateConversion, other.m_PayRateConversion) && EqualityComparer<CompensationType>.Default.Equals(m_CompType, other.m_CompType) && EqualityComparer<Guid?>.Default.Equals(m_CompensationGridId, other.m_CompensationGridId) && EqualityComparer<CompensationGrid>.Default.Equals(m_CompensationGrid, other.m_CompensationGrid) && EqualityComparer<bool>.Default.Equals(m_MarketPriceIndicator, other.m_MarketPriceIndicator) && EqualityComparer<CompTolerance>.Default.Equals(m_OutOfRangeTolerance, other.m_OutOfRangeTolerance) && EqualityComparer<bool>.Default.Equals(m_RecommendationAllowed, other.m_RecommendationAllowed);
+            return (object)this == other || base.Equals(other) && EqualityComparer<Guid?>.Default.Equals(m_DataverseId, other.m_DataverseId) && EqualityComparer<string>.Default.Equals(m_Name, other.m_Name) && EqualityComparer<Guid>.Default.Equals(m_LegalEntityId, other.m_LegalEntityId) && EqualityComparer<LegalEntity>.Default.Equals(m_LegalEntity, other.m_LegalEntity) && EqualityComparer<string>.Default.Equals(m_Description, other.m_Description) && EqualityComparer<Guid>.Default.Equals(m_CurrencyId, other.m_CurrencyId) && EqualityComparer<Currency>.Default.Equals(m_Currency, other.m_Currency) && EqualityComparer<DateTimeOffset>.Default.Equals(m_EffectiveDate, other.m_EffectiveDate) && EqualityComparer<DateTimeOffset>.Default.Equals(m_ExpirationDate, other.m_ExpirationDate) && EqualityComparer<CompHireRule>.Default.Equals(m_HireRule, other.m_HireRule) && EqualityComparer<Guid>.Default.Equals(m_PayRateConversionId, other.m_PayRateConversionId) && EqualityComparer<PayRateConversion>.Default.Equals(m_PayRateConversion, other.m_PayRateConversion) && EqualityComparer<CompensationType>.Default.Equals(m_CompType, other.m_CompType) && EqualityComparer<Guid?>.Default.Equals(m_CompensationGridId, other.m_CompensationGridId) && EqualityComparer<CompensationGrid>.Default.Equals(m_CompensationGrid, other.m_CompensationGrid) && EqualityComparer<bool>.Default.Equals(m_MarketPriceIndicator, other.m_MarketPriceIndicator) && EqualityComparer<CompTolerance>.Default.Equals(m_OutOfRangeTolerance, other.m_OutOfRangeTolerance) && EqualityComparer<bool>.Default.Equals(m_RecommendationAllowed, other.m_RecommendationAllowed);
         }
         /// <summary>
         /// Initializes a new instance of the <see cref="CompFixedPlan"/> class.

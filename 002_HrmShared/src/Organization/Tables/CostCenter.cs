@@ -138,15 +138,15 @@ namespace Hrm.Shared.Organization.Tables
             builder.Append("" + "DataverseId = ");
             builder.Append((DataverseId).ToString());
             builder.Append("" + ", UnitNumber = ");
-            builder.Append((object?)UnitNumber);
+            builder.Append(UnitNumber);
             builder.Append("" + ", Name = ");
-            builder.Append((object?)Name);
+            builder.Append(Name);
             builder.Append("" + ", SearchName = ");
-            builder.Append((object?)SearchName);
+            builder.Append(SearchName);
             builder.Append("" + ", LegalEntityCostCenterRels = ");
             // List does not override ToString, so this prints the list's type name, not the
             // relations it holds.
-            builder.Append((object?)LegalEntityCostCenterRels);
+            builder.Append(LegalEntityCostCenterRels);
             return true;
         }
         /// <summary>
@@ -168,7 +168,7 @@ namespace Hrm.Shared.Organization.Tables
         {
             // Reads other's fields only after base.Equals succeeds, so that call must return false
             // when other is null.
-            return (object)this == other || base.Equals((BaseTable?)other) && EqualityComparer<Guid?>.Default.Equals(m_DataverseId, other.m_DataverseId) && EqualityComparer<string>.Default.Equals(m_UnitNumber, other.m_UnitNumber) && EqualityComparer<string>.Default.Equals(m_Name, other.m_Name) && EqualityComparer<string>.Default.Equals(m_SearchName, other.m_SearchName) && EqualityComparer<List<LegalEntityCostCenterRel>>.Default.Equals(m_LegalEntityCostCenterRels, other.m_LegalEntityCostCenterRels);
+            return (object)this == other || base.Equals(other) && EqualityComparer<Guid?>.Default.Equals(m_DataverseId, other.m_DataverseId) && EqualityComparer<string>.Default.Equals(m_UnitNumber, other.m_UnitNumber) && EqualityComparer<string>.Default.Equals(m_Name, other.m_Name) && EqualityComparer<string>.Default.Equals(m_SearchName, other.m_SearchName) && EqualityComparer<List<LegalEntityCostCenterRel>>.Default.Equals(m_LegalEntityCostCenterRels, other.m_LegalEntityCostCenterRels);
         }
         /// <summary>
         /// Initializes a new instance of the <see cref="CostCenter"/> class.

@@ -91,9 +91,9 @@ namespace Hrm.Shared.Organization.Tables
             builder.Append("" + "DataverseId = ");
             builder.Append((DataverseId).ToString());
             builder.Append("" + ", CurrencyCode = ");
-            builder.Append((object?)CurrencyCode);
+            builder.Append(CurrencyCode);
             builder.Append("" + ", Name = ");
-            builder.Append((object?)Name);
+            builder.Append(Name);
             return true;
         }
         
@@ -116,7 +116,7 @@ namespace Hrm.Shared.Organization.Tables
         {
             // Name is part of equality, so two instances with the same CurrencyCode but different
             // names are not equal.
-            return (object)this == other || (((base.Equals((BaseTable?)other) && EqualityComparer<Guid?>.Default.Equals(m_DataverseId, other.m_DataverseId)) && EqualityComparer<string>.Default.Equals(m_CurrencyCode, other.m_CurrencyCode)) && EqualityComparer<string>.Default.Equals(m_Name, other.m_Name));
+            return (object)this == other || (((base.Equals(other) && EqualityComparer<Guid?>.Default.Equals(m_DataverseId, other.m_DataverseId)) && EqualityComparer<string>.Default.Equals(m_CurrencyCode, other.m_CurrencyCode)) && EqualityComparer<string>.Default.Equals(m_Name, other.m_Name));
         }
         /// <summary>
         /// Initializes a new instance of the <see cref="Hrm.Shared.Organization.Tables.Currency"/> class.
