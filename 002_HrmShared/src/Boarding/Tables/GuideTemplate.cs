@@ -53,8 +53,6 @@ public record GuideTemplate : BaseTable
     /// </summary>
     public string GetAssignLegalEntities(string joinWith = ", ")
     {
-        var entities = LegalEntities.Select(x => x.LegalEntityCode).ToArray();
-
-        return string.Join(joinWith, entities);
+        return string.Join(joinWith, LegalEntities.Select(x => x.LegalEntityCode).ToArray());
     }
 }

@@ -42,7 +42,6 @@ public record GuideTemplateActivity
     /// </summary>
     public DateTimeOffset? GetDueDate()
     {
-        var currentDate = DateTimeOffset.UtcNow;
-        return currentDate.AddDays(When == GuideActivityWhen.After ? DueDays : DueDays * -1);
+        return DateTimeOffset.UtcNow.AddDays(When == GuideActivityWhen.After ? DueDays : DueDays * -1);
     }
 }

@@ -120,7 +120,7 @@ namespace Hrm.Shared.TimeAttendance.Tables
 		[DataverseMap]
 		[DataverseKey]
 		[DataverseEditable(false)]
-		public LeaveTransactionType TransactionType { get; set; } = 0;
+		public LeaveTransactionType TransactionType { get; set; } = LeaveTransactionType.Accrual;
 
 		/// <summary>
 		/// Date transaction created. Used to track entitlment history.
