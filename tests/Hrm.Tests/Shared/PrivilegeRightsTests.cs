@@ -73,6 +73,9 @@ public class PrivilegeRightsTests
         var tables = first.Combine(second);
         Assert.Equal(new Dictionary<string, PrivilegeCrud> { ["Worker"] = PrivilegeCrud.Delete, ["Position"] = PrivilegeCrud.Deny, ["Job"] = PrivilegeCrud.Create }, tables);
         Assert.Equal(PrivilegeCrud.Delete, tables["WORKER"]);
+        // Inputs read back from JSON compare keys by case; a Deny under another case still wins.
+        Assert.Equal(PrivilegeCrud.Deny, new Dictionary<string, PrivilegeCrud> { ["Worker"] = PrivilegeCrud.Read }.Combine(new() { ["worker"] = PrivilegeCrud.Deny })["Worker"]);
+        Assert.Equal(PrivilegeValue.Deny, new Dictionary<string, PrivilegeValue> { ["Departments"] = PrivilegeValue.Allow }.Combine(new() { ["departments"] = PrivilegeValue.Deny })["Departments"]);
 
         var a = new EnvironmentSettingsPrivilege { LicenseDetails = PrivilegeValue.Allow, Connectors = PrivilegeValue.Deny };
         a.MenuItems["EnvironmentSettings"] = PrivilegeValue.Allow;

@@ -253,9 +253,8 @@ namespace Hrm.Shared.App.Extensions
     }
 
     /// <summary>
-    /// Keys are matched case-insensitively. When two keys differ only in case, GetValueOrDefault
-    /// uses each input's own comparer and may miss the value. A key present on one side only is
-    /// merged against NotSet.
+    /// Keys are matched case-insensitively, whatever comparer each input has. A key present on one
+    /// side only is merged against NotSet.
     /// </summary>
     public static Dictionary<string, PrivilegeCrud> Combine(this Dictionary<string, PrivilegeCrud> firstDict, Dictionary<string, PrivilegeCrud> secondDict)
     {
@@ -264,8 +263,8 @@ namespace Hrm.Shared.App.Extensions
       allKeys.AddRange(secondDict.Keys.ToArray());
       foreach (string key in allKeys.Distinct(StringComparer.OrdinalIgnoreCase))
       {
-        PrivilegeCrud firstValue = firstDict.GetValueOrDefault(key, PrivilegeCrud.NotSet);
-        PrivilegeCrud secondValue = secondDict.GetValueOrDefault(key, PrivilegeCrud.NotSet);
+        PrivilegeCrud firstValue = firstDict.Where(x => string.Equals(x.Key, key, StringComparison.OrdinalIgnoreCase)).Select(x => x.Value).FirstOrDefault(PrivilegeCrud.NotSet);
+        PrivilegeCrud secondValue = secondDict.Where(x => string.Equals(x.Key, key, StringComparison.OrdinalIgnoreCase)).Select(x => x.Value).FirstOrDefault(PrivilegeCrud.NotSet);
         combinedDict[key] = firstValue == PrivilegeCrud.Deny || secondValue == PrivilegeCrud.Deny ? PrivilegeCrud.Deny : firstValue >= secondValue ? firstValue : secondValue;
       }
 
@@ -279,8 +278,8 @@ namespace Hrm.Shared.App.Extensions
       allKeys.AddRange(secondDict.Keys.ToArray());
       foreach (string key in allKeys.Distinct(StringComparer.OrdinalIgnoreCase))
       {
-        PrivilegeValue firstValue = firstDict.GetValueOrDefault(key, PrivilegeValue.NotSet);
-        PrivilegeValue secondValue = secondDict.GetValueOrDefault(key, PrivilegeValue.NotSet);
+        PrivilegeValue firstValue = firstDict.Where(x => string.Equals(x.Key, key, StringComparison.OrdinalIgnoreCase)).Select(x => x.Value).FirstOrDefault(PrivilegeValue.NotSet);
+        PrivilegeValue secondValue = secondDict.Where(x => string.Equals(x.Key, key, StringComparison.OrdinalIgnoreCase)).Select(x => x.Value).FirstOrDefault(PrivilegeValue.NotSet);
         combinedDict[key] = firstValue == PrivilegeValue.Deny || secondValue == PrivilegeValue.Deny ? PrivilegeValue.Deny : firstValue >= secondValue ? firstValue : secondValue;
       }
 
